@@ -1,0 +1,64 @@
+using manualkrIxravia;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace MAIN
+{
+	public partial class PenAlarmButton : ButtonAR
+	{
+		private ulong m_penId;
+
+		public PenAlarmButton(ulong penId)
+			: base("Pens_Paper", true)
+		{
+			// Stays false if setUp throws, so the finally block disposes the half-built button
+			// before the exception leaves the constructor.
+			bool flag = false;
+			try
+			{
+				m_penId = penId;
+				setUp();
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		private void setUp()
+		{
+			// Clicks reach handleMouseClick only once this runs.
+			this.MouseClick += new MouseEventHandler(handleMouseClick);
+		}
+
+		private void tearDown()
+		{
+		}
+
+		[DebuggerNonUserCode]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					// Runs before base disposal, even if it throws.
+					tearDown();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

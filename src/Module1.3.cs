@@ -1,0 +1,1464 @@
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+	[DllImport("msvcrt.dll", EntryPoint = "acos", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	public unsafe extern static double acos(double p0);
+
+	[DllImport("msvcrt.dll", EntryPoint = "sqrt", CallingConvention = CallingConvention.Cdecl, SetLastError = true), SuppressUnmanagedCodeSecurity, MethodImpl(MethodImplOptions.Unmanaged)]
+	public unsafe extern static double sqrt(double p0);
+
+	/// <summary>
+	/// Looks up the node's key first, then calls kbz with the search key on the left. The overload
+	/// below passes the two keys to kcb in the opposite order.
+	/// </summary>
+	internal static unsafe bool CompareKeys(boost.interprocess.detail.lk.ll* a, std.AnyStorage* k, boost.interprocess.detail.lw* n)
+	{
+		bool b;
+		b = kbz((boost.interprocess.detail.lm*) a, k, GetNodeKey(n));
+		return b;
+	}
+
+	internal static unsafe std.LinkStorage* GetNodeKey(boost.interprocess.detail.lw* a)
+	{
+		std.LinkStorage* b;
+		std.LinkStorage* c;
+		// The key is stored 12 bytes past the start of the node.
+		c = (std.LinkStorage*) ((nint) a + 12);
+		b = c;
+		return b;
+	}
+
+	internal static unsafe bool CompareKeys(boost.interprocess.detail.lk.ll* a, boost.interprocess.detail.lw* n, std.AnyStorage* k)
+	{
+		bool b;
+		b = kcb((boost.interprocess.detail.lm*) a, GetNodeKey(n), k);
+		return b;
+	}
+
+	internal static unsafe std.AnyStorage* ExtractKey(boost.interprocess.detail.mg* a, std.LinkStorage* x)
+	{
+		std.AnyStorage* b = (std.AnyStorage*) x;
+		return b;
+	}
+
+	internal static unsafe std.AnyStorage* ExtractKey(boost.interprocess.detail.mg* a, std.AnyStorage* x)
+	{
+		std.AnyStorage* b = x;
+		return b;
+	}
+
+	/// <summary>
+	/// The thread-safe variant: it fills the caller's tm buffer and returns zero on success or an
+	/// error code otherwise. The numbered copies below behave identically.
+	/// </summary>
+	internal static unsafe int GmtimeSafe1(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	/// <summary>
+	/// The same four-step setup, Pi then TwoPi then DegToRad then RadToDeg, is repeated for each
+	/// numbered group below, and each group keeps its own fields. Within a group the order matters
+	/// in the same way.
+	/// </summary>
+	internal static void InitPi1()
+	{
+		cku = jai();
+	}
+
+	/// <summary>
+	/// Reads cku, so InitPi1 has to run first or the result is 0.
+	/// </summary>
+	internal static void InitTwoPi1()
+	{
+		ckg = 2d * cku;
+	}
+
+	/// <summary>
+	/// Must run after InitPi1, because it reads cku. Example: if cku holds 3.14159, cki becomes
+	/// about 0.0174533.
+	/// </summary>
+	internal static void InitDegToRad1()
+	{
+		cki = cku / 180d;
+	}
+
+	/// <summary>
+	/// Must run after InitDegToRad1. If cki is still zero, the division gives positive infinity
+	/// rather than an exception.
+	/// </summary>
+	internal static void InitRadToDeg1()
+	{
+		cke = 1d / cki;
+	}
+
+	internal static unsafe int GmtimeSafe2(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi2()
+	{
+		cps = jai();
+	}
+
+	internal static void InitTwoPi2()
+	{
+		cpi = 2d * cps;
+	}
+
+	internal static void InitDegToRad2()
+	{
+		cpk = cps / 180d;
+	}
+
+	internal static void InitRadToDeg2()
+	{
+		cpg = 1d / cpk;
+	}
+
+	internal static void InitPi3()
+	{
+		cqz = jai();
+	}
+
+	internal static void InitTwoPi3()
+	{
+		cqp = 2d * cqz;
+	}
+
+	internal static void InitDegToRad3()
+	{
+		cqr = cqz / 180d;
+	}
+
+	internal static void InitRadToDeg3()
+	{
+		cqn = 1d / cqr;
+	}
+
+	internal static unsafe int GmtimeSafe3(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi4()
+	{
+		ctk = jai();
+	}
+
+	internal static void InitTwoPi4()
+	{
+		css = 2d * ctk;
+	}
+
+	internal static void InitDegToRad4()
+	{
+		csu = ctk / 180d;
+	}
+
+	internal static void InitRadToDeg4()
+	{
+		csq = 1d / csu;
+	}
+
+	/// <summary>
+	/// The count handed to jga sits 4 bytes after the stored pointer. The release helpers that
+	/// follow use the same offset.
+	/// </summary>
+	internal static unsafe void ReleaseNodeHolder(boost.mi* a)
+	{
+		jga((boost.detail.shared_count*) ((nint) a + 4));
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode* GetHeldNode(boost.mi* a)
+	{
+		boost.interprocess.InterprocessNode* b = *(boost.interprocess.InterprocessNode**) a;
+		return b;
+	}
+
+	internal static unsafe uint GetNodeCount(boost.interprocess.InterprocessNode* a)
+	{
+		uint b = GetContainerCount((boost.interprocess.detail.mk*) a);
+		return b;
+	}
+
+	internal static unsafe uint GetContainerCount(boost.interprocess.detail.mk* a)
+	{
+		uint b = GetSize(AsNodeBase((boost.interprocess.detail.ml*) a));
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.NodeBase* AsNodeBase(boost.interprocess.detail.ml* a)
+	{
+		boost.intrusive.NodeBase* b = (boost.intrusive.NodeBase*) a;
+		return b;
+	}
+
+	internal static unsafe uint GetSize(boost.intrusive.NodeBase* a)
+	{
+		uint b = ReadSize(AsSizeHolder(a));
+		return b;
+	}
+
+	internal static unsafe uint CountNodes(boost.intrusive.ListHeaderNode* header)
+	{
+		uint a = CountTreeNodes(header);
+		return a;
+	}
+
+	internal static unsafe boost.intrusive.ListHeaderNode* GetHeaderNode(boost.intrusive.NodeBase* a)
+	{
+		boost.intrusive.ListHeaderNode* b;
+		boost.intrusive.ListHeaderNode* c;
+		c = (boost.intrusive.ListHeaderNode*) ((nint) a + 4);
+		b = c;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.detail.mn* AsSizeHolder(boost.intrusive.NodeBase* a)
+	{
+		boost.intrusive.detail.mn* b = (boost.intrusive.detail.mn*) a;
+		return b;
+	}
+
+	/// <summary>
+	/// Reads a signed int and reinterprets it as uint, so a negative stored value comes back as a
+	/// large count.
+	/// </summary>
+	internal static unsafe uint ReadSize(boost.intrusive.detail.mn* a)
+	{
+		uint b;
+		b = (uint) (*(int*) a);
+		return b;
+	}
+
+	/// <summary>
+	/// Counts nodes by stepping with NextNode from BeginNode until it equals EndNode. This is
+	/// linear in the node count. An empty tree, where begin equals end, gives 0. The walk only ends
+	/// if end is reachable from begin.
+	/// </summary>
+	internal static unsafe uint CountTreeNodes(boost.intrusive.ListHeaderNode* header)
+	{
+		uint a;
+		boost.intrusive.ListHeaderNode* b = BeginNode(header);
+		uint c;
+		boost.intrusive.ListHeaderNode* d = EndNode(header);
+		a = 0u;
+		while (b != d)
+		{
+			a += 1u;
+			b = NextNode(b);
+		}
+		c = a;
+		return c;
+	}
+
+	internal static unsafe boost.intrusive.ListHeaderNode* BeginNode(boost.intrusive.ListHeaderNode* header)
+	{
+		boost.intrusive.ListHeaderNode* a = kbt(header);
+		return a;
+	}
+
+	internal static unsafe boost.intrusive.ListHeaderNode* EndNode(boost.intrusive.ListHeaderNode* header)
+	{
+		boost.intrusive.ListHeaderNode* a = kbo(header);
+		return a;
+	}
+
+	/// <summary>
+	/// Returns the in-order successor in the tree reached through kbt, kbu and kbs. If kbu(p) is
+	/// non-null, the result is the leftmost node under it. Otherwise the walk climbs while p is the
+	/// kbu-side child of a. The final test separates a real ancestor from the header reached at the
+	/// top, and in that case kbo(p) is returned instead.
+	/// </summary>
+	internal static unsafe boost.intrusive.ListHeaderNode* NextNode(boost.intrusive.ListHeaderNode* p)
+	{
+		boost.intrusive.ListHeaderNode* a;
+		boost.intrusive.ListHeaderNode* b;
+		boost.intrusive.ListHeaderNode* c = kbu(p);
+		if (c != null)
+		{
+			b = MinimumNode(c);
+		}
+		else
+		{
+			a = kbs(p);
+			// This loop stops at the first ancestor that p does not sit under through kbu.
+			while (p == kbu(a))
+			{
+				p = a;
+				a = kbs(a);
+			}
+			boost.intrusive.ListHeaderNode* d;
+			// When the climb ends with kbu(p) equal to a, p has reached the header, so the end
+			// position comes from kbo rather than a.
+			if (kbu(p) != a)
+			{
+				d = a;
+			}
+			else
+			{
+				d = kbo(p);
+			}
+			b = d;
+		}
+		return b;
+	}
+
+	/// <summary>
+	/// Follows kbt until it returns null and returns the last non-null node. The input must not be
+	/// null.
+	/// </summary>
+	internal static unsafe boost.intrusive.ListHeaderNode* MinimumNode(boost.intrusive.ListHeaderNode* p)
+	{
+		boost.intrusive.ListHeaderNode* a = kbt(p);
+		while (a != null)
+		{
+			p = a;
+			a = kbt(p);
+		}
+		boost.intrusive.ListHeaderNode* b = p;
+		return b;
+	}
+
+	internal static void InitPi5()
+	{
+		cus = jai();
+	}
+
+	internal static void InitTwoPi5()
+	{
+		ctz = 2d * cus;
+	}
+
+	internal static void InitDegToRad5()
+	{
+		cub = cus / 180d;
+	}
+
+	internal static void InitRadToDeg5()
+	{
+		ctx = 1d / cub;
+	}
+
+	internal static void InitPi6()
+	{
+		cvv = jai();
+	}
+
+	internal static void InitTwoPi6()
+	{
+		cvh = 2d * cvv;
+	}
+
+	internal static void InitDegToRad6()
+	{
+		cvj = cvv / 180d;
+	}
+
+	internal static void InitRadToDeg6()
+	{
+		cvf = 1d / cvj;
+	}
+
+	internal static void InitPi7()
+	{
+		cxg = jai();
+	}
+
+	internal static void InitTwoPi7()
+	{
+		cww = 2d * cxg;
+	}
+
+	internal static void InitDegToRad7()
+	{
+		cwy = cxg / 180d;
+	}
+
+	internal static void InitRadToDeg7()
+	{
+		cwu = 1d / cwy;
+	}
+
+	internal static void InitPi8()
+	{
+		cyn = jai();
+	}
+
+	internal static void InitTwoPi8()
+	{
+		cxv = 2d * cyn;
+	}
+
+	internal static void InitDegToRad8()
+	{
+		cxx = cyn / 180d;
+	}
+
+	internal static void InitRadToDeg8()
+	{
+		cxt = 1d / cxx;
+	}
+
+	internal static void InitPi9()
+	{
+		czq = jai();
+	}
+
+	internal static void InitTwoPi9()
+	{
+		czc = 2d * czq;
+	}
+
+	internal static void InitDegToRad9()
+	{
+		cze = czq / 180d;
+	}
+
+	internal static void InitRadToDeg9()
+	{
+		cza = 1d / cze;
+	}
+
+	internal static void InitPi10()
+	{
+		dax = jai();
+	}
+
+	internal static void InitTwoPi10()
+	{
+		daj = 2d * dax;
+	}
+
+	internal static void InitDegToRad10()
+	{
+		dal = dax / 180d;
+	}
+
+	internal static void InitRadToDeg10()
+	{
+		dah = 1d / dal;
+	}
+
+	internal static void InitPi11()
+	{
+		dcf = jai();
+	}
+
+	internal static void InitTwoPi11()
+	{
+		dbr = 2d * dcf;
+	}
+
+	internal static void InitDegToRad11()
+	{
+		dbt = dcf / 180d;
+	}
+
+	internal static void InitRadToDeg11()
+	{
+		dbp = 1d / dbt;
+	}
+
+	internal static unsafe int GmtimeSafe4(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi12()
+	{
+		dev = jai();
+	}
+
+	internal static void InitTwoPi12()
+	{
+		del = 2d * dev;
+	}
+
+	internal static void InitDegToRad12()
+	{
+		den = dev / 180d;
+	}
+
+	internal static void InitRadToDeg12()
+	{
+		dej = 1d / den;
+	}
+
+	internal static unsafe void ReleaseHandle(boost.CppHandle* a)
+	{
+		jga((boost.detail.shared_count*) ((nint) a + 4));
+	}
+
+	internal static unsafe void ReleasePenStateHolder(boost.mr* a)
+	{
+		jga((boost.detail.shared_count*) ((nint) a + 4));
+	}
+
+	internal static unsafe void ReleasePenConfigHolder(boost.ms* a)
+	{
+		jga((boost.detail.shared_count*) ((nint) a + 4));
+	}
+
+	internal static unsafe Leopard.NOB.PenConfig* GetPenConfig(boost.ms* a)
+	{
+		Leopard.NOB.PenConfig* b = *(Leopard.NOB.PenConfig**) a;
+		return b;
+	}
+
+	internal static unsafe Leopard.NOB.PenState* GetPenState(boost.mr* a)
+	{
+		Leopard.NOB.PenState* b = *(Leopard.NOB.PenState**) a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode* GetHeldNodeForEach(boost.mi* a)
+	{
+		boost.interprocess.InterprocessNode* b = *(boost.interprocess.InterprocessNode**) a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode* AsInterprocessNode(boost.foreach_detail_.mt* a)
+	{
+		boost.interprocess.InterprocessNode* b = (boost.interprocess.InterprocessNode*) a;
+		return b;
+	}
+
+	internal static unsafe Leopard.NOB.Pen* GetPen(boost.CppHandle* a)
+	{
+		Leopard.NOB.Pen* b = *(Leopard.NOB.Pen**) a;
+		return b;
+	}
+
+	/// <summary>
+	/// Always returns null. Nothing reads through the result. The tag helpers below work the same
+	/// way.
+	/// </summary>
+	internal static unsafe boost.mu* ForeachTypeTag(boost.interprocess.InterprocessNode* a)
+	{
+		boost.mu* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.mpl.mv* ForeachIsArrayTag(boost.mu* a)
+	{
+		boost.mpl.mv* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.mpl.kz* ForeachRvalueProbe(boost.interprocess.InterprocessNode* a, int b)
+	{
+		boost.mpl.kz* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.mw* ForeachAndTag(boost.mpl.mv* a, boost.mpl.kz* b)
+	{
+		boost.mpl.mw* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.@foreach.mx* ForeachProxyTag(boost.interprocess.InterprocessNode** a, boost_foreach_argument_dependent_lookup_hack b)
+	{
+		boost.@foreach.mx* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.my* ForeachNotTag(boost.@foreach.mx* a)
+	{
+		boost.mpl.my* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.@foreach.mz* ForeachNoncopyableTag(boost.interprocess.InterprocessNode** a, boost_foreach_argument_dependent_lookup_hack b)
+	{
+		boost.@foreach.mz* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.na* ForeachOrTag(boost.mpl.my* a, boost.@foreach.mz* b)
+	{
+		boost.mpl.na* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.nb* ForeachAndOrTag(boost.mpl.mw* a, boost.mpl.na* b)
+	{
+		boost.mpl.nb* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.nd* ForeachValueTag(boost.interprocess.InterprocessNode* a)
+	{
+		boost.nd* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.foreach_detail_.ForeachCursorState* ForeachCursorTag(boost.interprocess.InterprocessNode* a, boost.mpl.kz* b)
+	{
+		boost.foreach_detail_.ForeachCursorState* c = null;
+		return c;
+	}
+
+	/// <summary>
+	/// The loop ends when both positions refer to the same node, as decided by LinksEqual.
+	/// </summary>
+	internal static unsafe bool ForeachDone(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.auto_any_base* end, boost.foreach_detail_.ForeachCursorState* tag)
+	{
+		bool b;
+		b = IteratorsEqual((boost.interprocess.detail.mk.const_iterator*) AsIterator(cur), (boost.interprocess.detail.mk.const_iterator*) AsIterator(end));
+		return b;
+	}
+
+	internal static unsafe void ForeachNext(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.ForeachCursorState* tag)
+	{
+		IncrementIterator(AsIterator(cur));
+	}
+
+	internal static unsafe ulong* ForeachDeref(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.ForeachCursorState* tag)
+	{
+		ulong* b = DereferenceIterator(AsIterator(cur));
+		return b;
+	}
+
+	internal static unsafe ulong* DereferenceIterator(boost.interprocess.detail.mk.iterator* a)
+	{
+		ulong* b;
+		ulong* c;
+		c = GetNodeValue(kkt((boost.intrusive.CppLink*) a));
+		b = c;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* IncrementIterator(boost.interprocess.detail.mk.iterator* a)
+	{
+		IncrementConstIterator((boost.interprocess.detail.mk.const_iterator*) a);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe bool IteratorsEqual(boost.interprocess.detail.mk.const_iterator* me, boost.interprocess.detail.mk.const_iterator* r)
+	{
+		bool b;
+		b = LinksEqual((boost.intrusive.CppLink*) me, (boost.intrusive.CppLink*) r);
+		return b;
+	}
+
+	/// <summary>
+	/// Stores the container pointer in the first word of a. It does not copy the container itself.
+	/// </summary>
+	internal static unsafe boost.foreach_detail_.nc* ForeachContain(boost.foreach_detail_.nc* a, boost.interprocess.InterprocessNode** t)
+	{
+		*(boost.interprocess.InterprocessNode**) a = *t;
+		return a;
+	}
+
+	internal static unsafe boost.foreach_detail_.nf* ForeachAssignIterator(boost.foreach_detail_.nf* a, boost.interprocess.detail.mk.iterator* t)
+	{
+		AssignIterator((boost.interprocess.detail.mk.iterator*) a, t);
+		boost.foreach_detail_.nf* b = a;
+		return b;
+	}
+
+	[SpecialName]
+	internal static unsafe boost.interprocess.detail.mk.iterator* AssignIterator(boost.interprocess.detail.mk.iterator* a, boost.interprocess.detail.mk.iterator* b)
+	{
+		AssignConstIterator((boost.interprocess.detail.mk.const_iterator*) a, (boost.interprocess.detail.mk.const_iterator*) b);
+		boost.interprocess.detail.mk.iterator* c = a;
+		return c;
+	}
+
+	[SpecialName]
+	internal static unsafe boost.interprocess.detail.mk.const_iterator* AssignConstIterator(boost.interprocess.detail.mk.const_iterator* a, boost.interprocess.detail.mk.const_iterator* b)
+	{
+		AssignLink((boost.intrusive.CppLink*) a, (boost.intrusive.CppLink*) b);
+		boost.interprocess.detail.mk.const_iterator* c = a;
+		return c;
+	}
+
+	internal static unsafe void IncrementConstIterator(boost.interprocess.detail.mk.const_iterator* a)
+	{
+		IncrementLink((boost.intrusive.CppLink*) a);
+	}
+
+	[SpecialName]
+	internal static unsafe boost.intrusive.CppLink* AssignLink(boost.intrusive.CppLink* me, boost.intrusive.CppLink* other)
+	{
+		// GetLinkContainer always returns null here, so the container stored in the copy is null
+		// whatever other holds.
+		InitLinkMembers((boost.intrusive.CppLink.members*) me, GetLinkNodeSlot(other), (void*) GetLinkContainer(other));
+		return me;
+	}
+
+	internal static unsafe bool LinksEqual(boost.intrusive.CppLink* a, boost.intrusive.CppLink* i)
+	{
+		// Compares only the node pointers. The container part of the link is ignored.
+		bool b = *(boost.intrusive.ListHeaderNode**) a == *GetLinkNodeSlot(i);
+		return b;
+	}
+
+	internal static unsafe ulong* GetNodeValue(boost.interprocess.detail.nh* me)
+	{
+		ulong* b;
+		ulong* c;
+		// The value is stored 16 bytes past the node start.
+		c = (ulong*) ((nint) me + 16);
+		b = c;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.nh* AsValueNode(boost.intrusive.ListHeaderNode* n)
+	{
+		boost.interprocess.detail.nh* a = (boost.interprocess.detail.nh*) n;
+		return a;
+	}
+
+	internal static unsafe boost.intrusive.ListHeaderNode** GetLinkNodeSlot(boost.intrusive.CppLink* a)
+	{
+		boost.intrusive.ListHeaderNode** b = (boost.intrusive.ListHeaderNode**) a;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.CppLink* IncrementLink(boost.intrusive.CppLink* a)
+	{
+		*(boost.intrusive.ListHeaderNode**) a = IncrementNode(*(boost.intrusive.ListHeaderNode**) a);
+		boost.intrusive.CppLink* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.NodeBase* GetLinkContainer(boost.intrusive.CppLink* a)
+	{
+		boost.intrusive.NodeBase* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.detail.ni* GetLinkTraits(boost.intrusive.CppLink* a)
+	{
+		boost.intrusive.detail.ni* b = null;
+		return b;
+	}
+
+	/// <summary>
+	/// Calls jzn with the container before the node pointer is written into the first word.
+	/// </summary>
+	internal static unsafe boost.intrusive.CppLink.members* InitLinkMembers(boost.intrusive.CppLink.members* me, boost.intrusive.ListHeaderNode** nodeSlot, void* cont)
+	{
+		jzn((boost.intrusive.detail.dummy_constptr*) me, cont);
+		*(boost.intrusive.ListHeaderNode**) me = *nodeSlot;
+		boost.intrusive.CppLink.members* a = me;
+		return a;
+	}
+
+	internal static unsafe boost.intrusive.ListHeaderNode* IncrementNode(boost.intrusive.ListHeaderNode* p)
+	{
+		boost.intrusive.ListHeaderNode* a = NextNode(p);
+		return a;
+	}
+
+	internal static unsafe boost.intrusive.detail.ni* AsValueTraits(boost.intrusive.NodeBase* a, boost.intrusive.detail.ln b)
+	{
+		boost.intrusive.detail.ni* c = (boost.intrusive.detail.ni*) a;
+		return c;
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode* ForeachSimplify(boost.interprocess.InterprocessNode* v)
+	{
+		boost.interprocess.InterprocessNode* a = ForeachSimplifyImpl(v, 0);
+		return a;
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode** ForeachCollection(boost.foreach_detail_.auto_any_base* a)
+	{
+		boost.interprocess.InterprocessNode** b = (boost.interprocess.InterprocessNode**) a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode* ForeachIdentity(boost.interprocess.InterprocessNode* t)
+	{
+		boost.interprocess.InterprocessNode* a = t;
+		return a;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* ForeachBegin(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* r)
+	{
+		BeginImpl(a, r);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* ForeachEnd(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* r)
+	{
+		EndImpl(a, r);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* AsIterator(boost.foreach_detail_.auto_any_base* a)
+	{
+		boost.interprocess.detail.mk.iterator* b = (boost.interprocess.detail.mk.iterator*) a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.nh* DereferenceNodePointer(boost.interprocess.detail.nh** ptr)
+	{
+		boost.interprocess.detail.nh* a = ToRawPointer(*ptr);
+		return a;
+	}
+
+	internal static unsafe boost.interprocess.detail.nh* ToRawPointer(boost.interprocess.detail.nh* ptr)
+	{
+		boost.interprocess.detail.nh* a = ptr;
+		return a;
+	}
+
+	internal static unsafe boost.interprocess.InterprocessNode* ForeachSimplifyImpl(boost.interprocess.InterprocessNode* v, int unused)
+	{
+		boost.interprocess.InterprocessNode* a = v;
+		return a;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* BeginImpl(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* c)
+	{
+		ContainerBegin(c, a);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* EndImpl(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* c)
+	{
+		ContainerEnd(c, a);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* ContainerBegin(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.mk.iterator* a)
+	{
+		klq((boost.interprocess.detail.mk*) me, a);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.iterator* ContainerEnd(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.mk.iterator* a)
+	{
+		klr((boost.interprocess.detail.mk*) me, a);
+		boost.interprocess.detail.mk.iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.NodeBase* AsListNodeBase(boost.interprocess.detail.ml* a)
+	{
+		boost.intrusive.NodeBase* b = (boost.intrusive.NodeBase*) a;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.CppLink* MakeBeginLink(boost.intrusive.NodeBase* a, boost.intrusive.CppLink* b)
+	{
+		// The begin link uses kbt of the header, and the end link below uses the header itself.
+		// The two meet when the container is empty.
+		kkr(b, kbt(GetListHeader(a)), a);
+		boost.intrusive.CppLink* c = b;
+		return c;
+	}
+
+	internal static unsafe boost.intrusive.CppLink* MakeEndLink(boost.intrusive.NodeBase* a, boost.intrusive.CppLink* b)
+	{
+		kkr(b, GetListHeader(a), a);
+		boost.intrusive.CppLink* c = b;
+		return c;
+	}
+
+	internal static unsafe boost.intrusive.ListHeaderNode* GetListHeader(boost.intrusive.NodeBase* a)
+	{
+		boost.intrusive.ListHeaderNode* b;
+		boost.intrusive.ListHeaderNode* c;
+		// The header lives 4 bytes after the size word that ReadSize reads at offset 0.
+		c = (boost.intrusive.ListHeaderNode*) ((nint) a + 4);
+		b = c;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.detail.mk.const_iterator* AssignConstIterator(boost.interprocess.detail.mk.const_iterator* a, boost.intrusive.CppLink* it)
+	{
+		AssignLink((boost.intrusive.CppLink*) a, it);
+		boost.interprocess.detail.mk.const_iterator* b = a;
+		return b;
+	}
+
+	internal static unsafe int GmtimeSafe5(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi13()
+	{
+		dhl = jai();
+	}
+
+	internal static void InitTwoPi13()
+	{
+		dhb = 2d * dhl;
+	}
+
+	internal static void InitDegToRad13()
+	{
+		dhd = dhl / 180d;
+	}
+
+	internal static void InitRadToDeg13()
+	{
+		dgz = 1d / dhd;
+	}
+
+	/// <summary>
+	/// Copies the leading pointer word, then passes both count fields at offset 4 to izx. The two
+	/// fields must stay in that layout.
+	/// </summary>
+	[SpecialName]
+	internal static unsafe boost.CppHandle* AssignHandle(boost.CppHandle* a, boost.CppHandle* b)
+	{
+		*(int*) a = *(int*) b;
+		izx((boost.detail.shared_count*) ((nint) a + 4), (boost.detail.shared_count*) ((nint) b + 4));
+		boost.CppHandle* c = a;
+		return c;
+	}
+
+	internal static unsafe void DisposeHandles(boost.CppHandle*** a)
+	{
+	}
+
+	internal static unsafe int GmtimeSafe6(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi14()
+	{
+		dkf = jai();
+	}
+
+	internal static void InitTwoPi14()
+	{
+		djn = 2d * dkf;
+	}
+
+	internal static void InitDegToRad14()
+	{
+		djp = dkf / 180d;
+	}
+
+	internal static void InitRadToDeg14()
+	{
+		djl = 1d / djp;
+	}
+
+	internal static unsafe Leopard.NOB.Pen* GetHandlePen(boost.CppHandle* a)
+	{
+		Leopard.NOB.Pen* b;
+		b = *(Leopard.NOB.Pen**) a;
+		return b;
+	}
+
+	/// <summary>
+	/// Builds a closed rounded-rectangle outline from four straight edges and four quarter arcs,
+	/// then turns it into a Region. Each arc sits in a square of side 2*radius, and the sweeps 270,
+	/// 0, 90 and 180 go clockwise from the top-right corner, so the outline is traced in one
+	/// direction. Example: X=0, Y=0, width=100, height=50, radius=10 gives a top edge from x=10 to
+	/// x=80 and a top-right arc in the square at (80,0) of size 20. The caller owns the returned
+	/// Region. The g and p arguments are not read here.
+	/// </summary>
+	internal static Region knc(Graphics g, Pen p, float X, float Y, float width, float height, float radius)
+	{
+		System.Drawing.Drawing2D.GraphicsPath a = null;
+		Region b = null;
+		a = new System.Drawing.Drawing2D.GraphicsPath();
+		a.AddLine((float) (X + radius), Y, (float) (X + width - radius * 2d), Y);
+		a.AddArc((float) (X + width - radius * 2d), Y, (float) (radius * 2d), (float) (radius * 2d), 270f, 90f);
+		a.AddLine((float) (X + width), (float) (Y + radius), (float) (X + width), (float) (Y + height - radius * 2d));
+		a.AddArc((float) (X + width - radius * 2d), (float) (Y + height - radius * 2d), (float) (radius * 2d), (float) (radius * 2d), 0f, 90f);
+		a.AddLine((float) (X + width - radius * 2d), (float) (Y + height), (float) (X + radius), (float) (Y + height));
+		a.AddArc(X, (float) (Y + height - radius * 2d), (float) (radius * 2d), (float) (radius * 2d), 90f, 90f);
+		a.AddLine(X, (float) (Y + height - radius * 2d), X, (float) (Y + radius));
+		a.AddArc(X, Y, (float) (radius * 2d), (float) (radius * 2d), 180f, 90f);
+		// Closing the figure joins the last arc back to the start of the top edge, so the Region
+		// fill has no gap.
+		a.CloseFigure();
+		b = new Region(a);
+		Region c = b;
+		return c;
+	}
+
+	internal static unsafe int GmtimeSafe7(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi15()
+	{
+		dpd = jai();
+	}
+
+	internal static void InitTwoPi15()
+	{
+		dop = 2d * dpd;
+	}
+
+	internal static void InitDegToRad15()
+	{
+		dor = dpd / 180d;
+	}
+
+	internal static void InitRadToDeg15()
+	{
+		don = 1d / dor;
+	}
+
+	internal static unsafe int GmtimeSafe8(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi16()
+	{
+		dsa = jai();
+	}
+
+	internal static void InitTwoPi16()
+	{
+		dri = 2d * dsa;
+	}
+
+	internal static void InitDegToRad16()
+	{
+		drk = dsa / 180d;
+	}
+
+	internal static void InitRadToDeg16()
+	{
+		drg = 1d / drk;
+	}
+
+	internal static unsafe int GmtimeSafe9(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi17()
+	{
+		duu = jai();
+	}
+
+	internal static void InitTwoPi17()
+	{
+		duc = 2d * duu;
+	}
+
+	internal static void InitDegToRad17()
+	{
+		dum = duu / 180d;
+	}
+
+	internal static void InitRadToDeg17()
+	{
+		dua = 1d / dum;
+	}
+
+	internal static unsafe int GmtimeSafe10(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi18()
+	{
+		dwu = jai();
+	}
+
+	internal static void InitTwoPi18()
+	{
+		dwc = 2d * dwu;
+	}
+
+	internal static void InitDegToRad18()
+	{
+		dwe = dwu / 180d;
+	}
+
+	internal static void InitRadToDeg18()
+	{
+		dwa = 1d / dwe;
+	}
+
+	/// <summary>
+	/// Only writes zero into the first int, and calls no release.
+	/// </summary>
+	internal static unsafe boost.detail.shared_count* ResetSharedCount(boost.detail.shared_count* a)
+	{
+		*(int*) a = 0;
+		boost.detail.shared_count* b = a;
+		return b;
+	}
+
+	/// <summary>
+	/// Widens to double, calls the CRT acos, then narrows back to float. Inputs outside [-1, 1]
+	/// return NaN.
+	/// </summary>
+	internal static float acosf(float _X)
+	{
+		float a;
+		a = (float) acos((double) _X);
+		return a;
+	}
+
+	/// <summary>
+	/// Negative inputs return NaN.
+	/// </summary>
+	internal static float sqrtf(float _X)
+	{
+		float a;
+		a = (float) sqrt((double) _X);
+		return a;
+	}
+
+	internal static float acos(float _X)
+	{
+		float a = acosf(_X);
+		return a;
+	}
+
+	internal static float sqrt(float _X)
+	{
+		float a = sqrtf(_X);
+		return a;
+	}
+
+	/// <summary>
+	/// _gmtime64 returns a pointer into a CRT-owned buffer that later gmtime calls overwrite. Copy
+	/// the result before the next call. On failure the pointer is null.
+	/// </summary>
+	internal static unsafe tm* Gmtime(long* _Time)
+	{
+		tm* a = _gmtime64(_Time);
+		return a;
+	}
+
+	internal static unsafe int GmtimeSafe11(tm* _Tm, long* _Time)
+	{
+		int a;
+		a = _gmtime64_s(_Tm, _Time);
+		return a;
+	}
+
+	internal static void InitPi19()
+	{
+		ecf = jai();
+	}
+
+	internal static void InitTwoPi19()
+	{
+		ebm = 2d * ecf;
+	}
+
+	internal static void InitDegToRad19()
+	{
+		ebx = ecf / 180d;
+	}
+
+	internal static void InitRadToDeg19()
+	{
+		ebk = 1d / ebx;
+	}
+
+	/// <summary>
+	/// Stores v as it is, with no square root applied. The value is read back through GetDistance.
+	/// </summary>
+	internal static unsafe ggl.cartesian_distance* SetDistance(ggl.cartesian_distance* a, double* v)
+	{
+		*(double*) a = *v;
+		return a;
+	}
+
+	/// <summary>
+	/// Only the square root is taken here, so the stored field holds a squared distance. Example: a
+	/// stored 25.0 returns 5.0. A negative stored value gives NaN.
+	/// </summary>
+	internal static unsafe double GetDistance(ggl.cartesian_distance* a)
+	{
+		double b = sqrt(*(double*) a);
+		return b;
+	}
+
+	internal static unsafe void ConvertBoxToPoint(ggl.BoxCoords* inBox, ggl.PointCoords* outP)
+	{
+		kqy(inBox, outP);
+	}
+
+	/// <summary>
+	/// The mutex sits 88 bytes into the Worksheet record, so that layout must not change.
+	/// </summary>
+	internal static unsafe boost.recursive_mutex* GetWorksheetMutex(Leopard.NOB.Worksheet* a)
+	{
+		boost.recursive_mutex* b;
+		boost.recursive_mutex* c;
+		c = (boost.recursive_mutex*) ((nint) a + 88);
+		b = c;
+		return b;
+	}
+
+	internal static unsafe void ReleasePaperInfoHolder(boost.nr* a)
+	{
+		jga((boost.detail.shared_count*) ((nint) a + 4));
+	}
+
+	/// <summary>
+	/// Same layout as AssignHandle: the pointer word at offset 0 and the count at offset 4, handed
+	/// to jzl.
+	/// </summary>
+	internal static unsafe boost.SharedPointer* AssignSharedPointer(boost.SharedPointer* a, boost.SharedPointer* b)
+	{
+		*(int*) a = *(int*) b;
+		jzl((boost.detail.shared_count*) ((nint) a + 4), (boost.detail.shared_count*) ((nint) b + 4));
+		boost.SharedPointer* c = a;
+		return c;
+	}
+
+	internal static unsafe ggl.PointCoords* InitPoint(ggl.PointCoords* a)
+	{
+		InitVector((ggl.IntVector*) a);
+		return a;
+	}
+
+	/// <summary>
+	/// A box is two points placed 8 bytes apart, the first at offset 0 and the second at offset 8.
+	/// </summary>
+	internal static unsafe ggl.BoxCoords* InitBox(ggl.BoxCoords* a)
+	{
+		InitPoint((ggl.PointCoords*) a);
+		InitPoint((ggl.PointCoords*) ((nint) a + 8));
+		return a;
+	}
+
+	/// <summary>
+	/// The min corner goes to offset 0 and the max corner to offset 8. The corners are copied as
+	/// given and are not reordered.
+	/// </summary>
+	internal static unsafe ggl.BoxCoords* InitBox(ggl.BoxCoords* a, ggl.PointCoords* min_corner, ggl.PointCoords* max_corner)
+	{
+		InitPoint((ggl.PointCoords*) a);
+		InitPoint((ggl.PointCoords*) ((nint) a + 8));
+		CopyPoint(min_corner, (ggl.PointCoords*) a);
+		CopyPoint(max_corner, (ggl.PointCoords*) ((nint) a + 8));
+		return a;
+	}
+
+	internal static unsafe Leopard.NOB.Mark* GetMark(boost.gj* a)
+	{
+		Leopard.NOB.Mark* b = *(Leopard.NOB.Mark**) a;
+		return b;
+	}
+
+	internal static unsafe Leopard.NOB.PaperInfo* GetPaperInfo(boost.nr* a)
+	{
+		Leopard.NOB.PaperInfo* b = *(Leopard.NOB.PaperInfo**) a;
+		return b;
+	}
+
+	/// <summary>
+	/// Clears the pointer word first, then zeroes the count word at offset 4. No release call is
+	/// made here.
+	/// </summary>
+	internal static unsafe boost.SharedPointer* ResetSharedPointer(boost.SharedPointer* a)
+	{
+		*(int*) a = 0;
+		ResetSharedCount((boost.detail.shared_count*) ((nint) a + 4));
+		boost.SharedPointer* b = a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.NsNode* GetNsNode(boost.SharedPointer* a)
+	{
+		boost.interprocess.NsNode* b = *(boost.interprocess.NsNode**) a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.NsNode* GetNsNodeForEach(boost.SharedPointer* a)
+	{
+		boost.interprocess.NsNode* b = *(boost.interprocess.NsNode**) a;
+		return b;
+	}
+
+	internal static unsafe boost.interprocess.NsNode* AsNsNode(boost.foreach_detail_.nt* a)
+	{
+		boost.interprocess.NsNode* b = (boost.interprocess.NsNode*) a;
+		return b;
+	}
+
+	internal static unsafe uint GetNsNodeCount(boost.interprocess.NsNode* a)
+	{
+		uint b = GetListSize(AsList((boost.interprocess.detail.nu*) a));
+		return b;
+	}
+
+	internal static unsafe ggl.IntVector* InitVector(ggl.IntVector* a)
+	{
+		return a;
+	}
+
+	/// <summary>
+	/// Writes two ints at offsets 0 and 4.
+	/// </summary>
+	internal static unsafe ggl.IntVector* InitVector(ggl.IntVector* a, int* v0, int* v1, int* v2)
+	{
+		*(int*) a = *v0;
+		*(int*) ((nint) a + 4) = *v1;
+		return a;
+	}
+
+	internal static unsafe boost.intrusive.nv* AsList(boost.interprocess.detail.nu* a)
+	{
+		boost.intrusive.nv* b = (boost.intrusive.nv*) a;
+		return b;
+	}
+
+	internal static unsafe uint GetListSize(boost.intrusive.nv* a)
+	{
+		uint b = ReadSize(AsListSizeHolder(a));
+		return b;
+	}
+
+	/// <summary>
+	/// The do-while always takes at least one step, so a ring of one node that points to itself
+	/// counts as 1. The ring must lead back to this_node, or the loop never ends.
+	/// </summary>
+	internal static unsafe uint CountRingNodes(boost.intrusive.nw* this_node)
+	{
+		boost.intrusive.nw* a;
+		uint b = 0u;
+		a = this_node;
+		do
+		{
+			a = GetNextNode(a);
+			b += 1u;
+		}
+		while (a != this_node);
+		uint c = b;
+		return c;
+	}
+
+	internal static unsafe boost.intrusive.nw* GetListRoot(boost.intrusive.nv* a)
+	{
+		boost.intrusive.nw* b;
+		boost.intrusive.nw* c;
+		// The ring root is at offset 4, after the size word.
+		c = (boost.intrusive.nw*) ((nint) a + 4);
+		b = c;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.detail.mn* AsListSizeHolder(boost.intrusive.nv* a)
+	{
+		boost.intrusive.detail.mn* b = (boost.intrusive.detail.mn*) a;
+		return b;
+	}
+
+	internal static unsafe boost.intrusive.nw* GetNextNode(boost.intrusive.nw* n)
+	{
+		boost.intrusive.nw* a = *(boost.intrusive.nw**) n;
+		return a;
+	}
+
+	/// <summary>
+	/// Compares the values the pointers refer to and returns a pointer, not a value. On a tie the
+	/// left pointer is returned.
+	/// </summary>
+	internal static unsafe int* MinPointer(int* _Left, int* _Right)
+	{
+		int* b;
+		b = *_Right < *_Left ? _Right : _Left;
+		int* a = b;
+		return a;
+	}
+
+	/// <summary>
+	/// On a tie the left pointer is returned, so min and max can hand back the same address.
+	/// </summary>
+	internal static unsafe int* MaxPointer(int* _Left, int* _Right)
+	{
+		int* b;
+		b = *_Left < *_Right ? _Right : _Left;
+		int* a = b;
+		return a;
+	}
+
+	internal static unsafe boost.ny* NsForeachTypeTag(boost.interprocess.NsNode* a)
+	{
+		boost.ny* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.mpl.nz* NsForeachIsArrayTag(boost.ny* a)
+	{
+		boost.mpl.nz* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.mpl.kz* NsForeachRvalueProbe(boost.interprocess.NsNode* a, int b)
+	{
+		boost.mpl.kz* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.oa* NsForeachAndTag(boost.mpl.nz* a, boost.mpl.kz* b)
+	{
+		boost.mpl.oa* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.@foreach.ob* NsForeachProxyTag(boost.interprocess.NsNode** a, boost_foreach_argument_dependent_lookup_hack b)
+	{
+		boost.@foreach.ob* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.oc* NsForeachNotTag(boost.@foreach.ob* a)
+	{
+		boost.mpl.oc* b = null;
+		return b;
+	}
+
+	internal static unsafe boost.@foreach.od* NsForeachNoncopyableTag(boost.interprocess.NsNode** a, boost_foreach_argument_dependent_lookup_hack b)
+	{
+		boost.@foreach.od* c = null;
+		return c;
+	}
+
+	internal static unsafe boost.mpl.oe* NsForeachOrTag(boost.mpl.oc* a, boost.@foreach.od* b)
+	{
+		boost.mpl.oe* c = null;
+		return c;
+	}
+}
