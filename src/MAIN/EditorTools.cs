@@ -351,5 +351,139 @@ namespace MAIN {
       private void updateTimer_Tick(object sender, EventArgs e) {
          update(false);
       }
+
+      public int Tool { get { return m_tool; } }
+
+      public void setUp(HandleAction cb, Manager manager, EditorView editor) {
+         m_editor = editor;
+         setUp(cb, manager);
+      }
+
+      /// <summary>
+      /// Builds the fourteen buttons into their panels; select is the tool to begin with.
+      /// </summary>
+      public void setUp(HandleAction cb, Manager manager) {
+         m_cb = cb;
+         m_manager = manager;
+         (m_zoomInHR = new ButtonHR("Editor_ZoomIn", true)).placeIn(zoomInPanel, zoomInHR_MouseClick);
+         (m_zoomOutHR = new ButtonHR("Editor_ZoomOut", true)).placeIn(zoomOutPanel, zoomOutHR_MouseClick);
+         (m_selectHRS = new ButtonHRS("Editor_Select", true)).placeIn(selectPanel, selectHRS_MouseClick);
+         (m_resizeHRS = new ButtonHRS("Editor_Resize", true)).placeIn(resizePanel, resizeHRS_MouseClick);
+         (m_rotateHRS = new ButtonHRS("Editor_Rotate", true)).placeIn(rotatePanel, rotateHRS_MouseClick);
+         (m_cutHRS = new ButtonHRS("Editor_Cut", true)).placeIn(cutPanel, cutHRS_MouseClick);
+         (m_copyHRS = new ButtonHRS("Editor_Copy", true)).placeIn(copyPanel, copyHRS_MouseClick);
+         (m_pasteHRS = new ButtonHRS("Editor_Paste", true)).placeIn(pastePanel, pasteHRS_MouseClick);
+         (m_undoHRS = new ButtonHRS("Editor_Undo", true)).placeIn(undoPanel, undoHRS_MouseClick);
+         (m_redoHRS = new ButtonHRS("Editor_Redo", true)).placeIn(redoPanel, redoHRS_MouseClick);
+         (m_eraseHRS = new ButtonHRS("Editor_Erase", true)).placeIn(erasePanel, eraseHRS_MouseClick);
+         (m_swatchesHRS = new ButtonHRS("Editor_Swatches", true)).placeIn(swatchesPanel, swatchesHRS_MouseClick);
+         (m_addPageHRS = new ButtonHRS("Editor_AddPage", true)).placeIn(addPagePanel, addPageHRS_MouseClick);
+         (m_deletePageHRS = new ButtonHRS("Editor_DeletePage", true)).placeIn(deletePagePanel, deletePageHRS_MouseClick);
+         m_tool = C_TOOL_SELECT;
+         update(true);
+         updateTimer.Start();
+      }
+
+      /// <summary>
+      /// Shows the selected mode, and enables each button whose action can act now.
+      /// </summary>
+      public void update(bool force) {
+         WorksheetEditor editor = m_editor.Editor;
+         bool selection = editor != null && editor.selection().Count > 0;
+         m_selectHRS.Selected = m_tool == C_TOOL_SELECT;
+         m_resizeHRS.Selected = m_tool == C_TOOL_RESIZE;
+         m_rotateHRS.Selected = m_tool == C_TOOL_ROTATE;
+         m_eraseHRS.Selected = m_tool == C_TOOL_ERASE;
+         m_cutHRS.Enabled = selection;
+         m_copyHRS.Enabled = selection;
+         m_swatchesHRS.Enabled = selection;
+         m_pasteHRS.Enabled = editor != null && m_manager.Copied.Count > 0;
+         m_undoHRS.Enabled = m_manager.CanUndo;
+         m_redoHRS.Enabled = m_manager.CanRedo;
+         m_deletePageHRS.Enabled = m_manager.Worksheets.Count > 0;
+      }
+
+      private void setTool(int tool) {
+         m_tool = tool;
+         update(true);
+         m_editor.Editor?.Invalidate();
+      }
+
+      /// <summary>
+      /// After an action the view and the buttons show what it changed.
+      /// </summary>
+      private void acted() {
+         m_editor.update(false);
+         update(true);
+      }
+
+      public void handleZoomIn() {
+         m_editor.increaseZoom();
+      }
+
+      public void handleZoomOut() {
+         m_editor.decreaseZoom();
+      }
+
+      public void handleSelect() {
+         setTool(C_TOOL_SELECT);
+      }
+
+      public void handleResize() {
+         setTool(C_TOOL_RESIZE);
+      }
+
+      public void handleRotate() {
+         setTool(C_TOOL_ROTATE);
+      }
+
+      public void handleErase() {
+         setTool(C_TOOL_ERASE);
+      }
+
+      public void handleCut() {
+         m_editor.Editor?.cut();
+         acted();
+      }
+
+      public void handleCopy() {
+         m_editor.Editor?.copyMarks();
+         acted();
+      }
+
+      public void handlePaste() {
+         m_editor.Editor?.paste();
+         acted();
+      }
+
+      public void handleUndo() {
+         m_manager.undo();
+         acted();
+      }
+
+      public void handleRedo() {
+         m_manager.redo();
+         acted();
+      }
+
+      /// <summary>
+      /// Colours the selection with the colour picked in the colour dialog.
+      /// </summary>
+      public void handleSwatches() {
+         if(m_editor.Editor != null && colorDialog.ShowDialog() == DialogResult.OK) {
+            m_editor.Editor.colour(colorDialog.Color);
+            acted();
+         }
+      }
+
+      public void handleAddPage() {
+         m_manager.addPage();
+         acted();
+      }
+
+      public void handleDeletePage() {
+         m_manager.deletePage();
+         acted();
+      }
    }
 }

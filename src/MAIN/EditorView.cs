@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 namespace MAIN {
@@ -131,7 +133,7 @@ namespace MAIN {
         }
 
         private void twoButtonSheet_Click(object sender, EventArgs e) {
-           m_cb(1);
+           m_cb(2);
         }
 
         private void leftButton_Click(object sender, EventArgs e) {
@@ -154,6 +156,86 @@ namespace MAIN {
            if(m_worksheet!=null && updateTimer.Enabled) {
               m_worksheet.autoZoom();
            }
+        }
+
+        public WorksheetEditor Editor { get { return m_worksheet; } }
+
+        public EditorRibbon Ribbon { get { return m_ribbon; } }
+
+        public EditorTools Tools { get { return m_tools; } }
+
+        /// <summary>
+        /// Builds the ribbon, the tools and the editor of the Manager's current worksheet, then
+        /// starts the timer.
+        /// </summary>
+        public void setUp(HandleAction cb, Manager manager) {
+           m_cb = cb;
+           m_manager = manager;
+           m_ribbon = new EditorRibbon();
+           m_ribbon.Dock = DockStyle.Fill;
+           m_ribbon.zoomInButton.Click += zoomInButton_Click;
+           m_ribbon.zoomOutButton.Click += zoomOutButton_Click;
+           m_ribbon.oneSheetButton.Click += OneSheetbutton_Click;
+           m_ribbon.twoSheetButton.Click += twoButtonSheet_Click;
+           m_ribbon.leftButton.Click += leftButton_Click;
+           m_ribbon.rightButton.Click += rightButton_Click;
+           panel1.Controls.Add(m_ribbon);
+           m_tools = new EditorTools();
+           m_tools.Dock = DockStyle.Fill;
+           panel3.Controls.Add(m_tools);
+           m_tools.setUp(cb, manager, this);
+           update(true);
+           updateTimer.Start();
+        }
+
+        public void increaseZoom() {
+           m_worksheet?.increaseZoom();
+        }
+
+        public void decreaseZoom() {
+           m_worksheet?.decreaseZoom();
+        }
+
+        public void shiftLeft() {
+           m_manager.shift(-1);
+           update(false);
+        }
+
+        public void shiftRight() {
+           m_manager.shift(1);
+           update(false);
+        }
+
+        /// <summary>
+        /// Redraws once the Manager's last-event time has moved on, or when forced; the editor is
+        /// built anew when the current worksheet changes.
+        /// </summary>
+        public void update(bool force) {
+           if(!force && m_manager.LastEventTime == m_lastEventTime) {
+              return;
+           }
+           m_lastEventTime = m_manager.LastEventTime;
+           List<string> ids = m_manager.getWorksheetIds(m_manager.Position, 1);
+           string id = ids.Count > 0 ? ids[0] : null;
+           if(id != m_worksheetId) {
+              m_worksheetId = id;
+              m_worksheet?.Dispose();
+              m_worksheet = id == null ? null : new WorksheetEditor(id, m_tools);
+              if(m_worksheet != null) {
+                 panel2.Controls.Add(m_worksheet);
+                 m_worksheet.autoZoom();
+              }
+           }
+           m_worksheet?.Invalidate();
+           m_tools.update(true);
+        }
+
+        public void copy() {
+           Clipboard.SetImage(WorksheetRenderer.snapshot(this));
+        }
+
+        public void export(string fileName) {
+           WorksheetRenderer.snapshot(this).Save(fileName, ImageFormat.Png);
         }
     }
 }

@@ -29,9 +29,6 @@ namespace MAIN
         /// </summary>
         private Container components = null;
 
-        /// <summary>
-        /// Neither field is assigned in the code shown here.
-        /// </summary>
         HandleAction m_cb;
         Manager m_manager;
 
@@ -291,9 +288,14 @@ namespace MAIN
 
         }
         #endregion
+        public void setUp(HandleAction cb, Manager manager)
+        {
+            m_cb = cb;
+            m_manager = manager;
+        }
+
         /// <summary>
-        /// Clicks are forwarded to m_manager, which is never assigned in this class, so it must be
-        /// set before the links are usable.
+        /// Clicks are forwarded to m_manager, which setUp assigns.
         /// </summary>
         private void label02007_MouseClick(object sender, MouseEventArgs e)
         {

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Drawing.Imaging;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -33,5 +35,78 @@ namespace MAIN
 		private ButtonHRS m_inHRS;
 
 		private ButtonHRS m_outHRS;
+	
+		/// <summary>
+		/// Builds the layout buttons and the worksheets from the Manager's current position, then
+		/// starts the timer.
+		/// </summary>
+		public void setUp(HandleAction cb, Manager manager)
+		{
+			m_cb = cb;
+			m_manager = manager;
+			(m_oneUpHRS = new ButtonHRS("Sheets_OneUp", true)).placeIn(oneUpPanel, oneUpHRS_MouseClick);
+			(m_twoUpHRS = new ButtonHRS("Sheets_TwoUp", true)).placeIn(twoUpPanel, twoUpHRS_MouseClick);
+			(m_prevHRS = new ButtonHRS("Sheets_Prev", true)).placeIn(prevPanel, prevHRS_MouseClick);
+			(m_nextHRS = new ButtonHRS("Sheets_Next", true)).placeIn(nextPanel, nextHRS_MouseClick);
+			(m_inHRS = new ButtonHRS("Sheets_ZoomIn", true)).placeIn(inPanel, inHRS_MouseClick);
+			(m_outHRS = new ButtonHRS("Sheets_ZoomOut", true)).placeIn(outPanel, outHRS_MouseClick);
+			m_worksheetId = new List<string>();
+			m_worksheet = new List<WorksheetRenderer>();
+			update(true);
+			createRoundedRectangle();
+			updateTimer.Start();
+		}
+
+		public void shiftPrev()
+		{
+			m_manager.shift(-4);
+			update(false);
+		}
+
+		public void shiftNext()
+		{
+			m_manager.shift(4);
+			update(false);
+		}
+
+		public void increaseZoom()
+		{
+			m_worksheet.ForEach(w => w.increaseZoom());
+		}
+
+		public void decreaseZoom()
+		{
+			m_worksheet.ForEach(w => w.decreaseZoom());
+		}
+
+		/// <summary>
+		/// Redraws once the Manager's last-event time has moved on, or when forced; the sheets are
+		/// built anew when the worksheets at the current position change.
+		/// </summary>
+		public void update(bool force)
+		{
+			if (!force && m_manager.LastEventTime == m_lastEventTime)
+			{
+				return;
+			}
+			m_lastEventTime = m_manager.LastEventTime;
+			List<string> ids = m_manager.getWorksheetIds(m_manager.Position, 4);
+			if (!ids.SequenceEqual(m_worksheetId))
+			{
+				m_worksheetId = ids;
+				m_worksheet = WorksheetRenderer.fill(new Panel[] { panel1, panel2, panel3, panel4 }, ids);
+			}
+			m_worksheet.ForEach(w => w.Invalidate());
+		}
+
+		public void copy()
+		{
+			Clipboard.SetImage(WorksheetRenderer.snapshot(this));
+		}
+
+		public void export(string fileName)
+		{
+			WorksheetRenderer.snapshot(this).Save(fileName, ImageFormat.Png);
+		}
 	}
 }

@@ -36,6 +36,18 @@ namespace MAIN
 			this.MouseClick += new MouseEventHandler(handleMouseClick);
 		}
 
+		/// <summary>
+		/// Opens the pen alert view while the pen's alarm is on.
+		/// </summary>
+		private void handleMouseClick(object sender, MouseEventArgs e)
+		{
+			PenInfo pen = Manager.s_instance.getPen(m_penId);
+			if (pen != null && pen.Alarm)
+			{
+				Manager.s_instance.ActionHandler(5);
+			}
+		}
+
 		private void tearDown()
 		{
 		}

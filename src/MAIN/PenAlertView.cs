@@ -232,6 +232,25 @@ namespace MAIN
         }
         #endregion
 
+        public void setUp(HandleAction cb, Manager manager)
+        {
+            m_cb = cb;
+            m_manager = manager;
+            updateTimer.Start();
+        }
+
+        /// <summary>
+        /// Hands back to the one-up view once no pen has an alert.
+        /// </summary>
+        public void update(bool force)
+        {
+            if (!m_manager.hasPenAlert())
+            {
+                updateTimer.Stop();
+                m_cb(1);
+            }
+        }
+
         /// <summary>
         /// Fires every 1000 ms, but only after the timer is enabled; the designer leaves it
         /// disabled.

@@ -34,6 +34,17 @@ namespace MAIN
         {
             MouseClick += new MouseEventHandler(handleMouseClick);
         }
+        /// <summary>
+        /// Opens the pen alert view while the pen's battery alert is on.
+        /// </summary>
+        void handleMouseClick(object sender, MouseEventArgs e)
+        {
+            PenInfo pen = Manager.s_instance.getPen(m_penId);
+            if (pen != null && pen.BatteryAlert)
+            {
+                Manager.s_instance.ActionHandler(5);
+            }
+        }
         void tearDown()
         {
         }

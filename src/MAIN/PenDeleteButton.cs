@@ -34,6 +34,10 @@ namespace MAIN
         {
             MouseClick += new MouseEventHandler(handleMouseClick);
         }
+        void handleMouseClick(object sender, MouseEventArgs e)
+        {
+            Manager.s_instance.deletePen(m_penId);
+        }
              void tearDown()
         {
         }
