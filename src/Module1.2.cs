@@ -169,7 +169,7 @@ internal unsafe partial class Module1
     }
     internal static void DestroyIntRange(EntryElement* self, PointCoords* _First, PointCoords* _Last)
     {
-        jll(_First, _Last, (ElementVectorTraits*)((nint)self + 8));
+        DestroyIntRangeRaw(_First, _Last, (ElementVectorTraits*)((nint)self + 8), default(_Nonscalar_ptr_iterator_tag));
     }
     internal static void DeallocateIntBlock(ElementVectorTraits* self, PointCoords* _Ptr, uint count)
     {

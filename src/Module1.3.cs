@@ -639,7 +639,7 @@ internal partial class Module1
 	{
 		ulong* b;
 		ulong* c;
-		c = GetNodeValue(kkt((boost.intrusive.CppLink*) a));
+		c = GetNodeValue(AsValueNode(*GetLinkNodeSlot((boost.intrusive.CppLink*) a)));
 		b = c;
 		return b;
 	}
@@ -847,14 +847,14 @@ internal partial class Module1
 
 	internal static unsafe boost.interprocess.detail.mk.iterator* ContainerBegin(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.mk.iterator* a)
 	{
-		klq((boost.interprocess.detail.mk*) me, a);
+		MakeBeginLink((boost.intrusive.NodeBase*) me, (boost.intrusive.CppLink*) a);
 		boost.interprocess.detail.mk.iterator* b = a;
 		return b;
 	}
 
 	internal static unsafe boost.interprocess.detail.mk.iterator* ContainerEnd(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.mk.iterator* a)
 	{
-		klr((boost.interprocess.detail.mk*) me, a);
+		MakeEndLink((boost.intrusive.NodeBase*) me, (boost.intrusive.CppLink*) a);
 		boost.interprocess.detail.mk.iterator* b = a;
 		return b;
 	}

@@ -59,7 +59,7 @@ internal partial class Module1 {
     
     internal static unsafe boost.gj* GetIteratorValue(boost.interprocess.NsNode.iterator* iterator) {
         // The value stored in a list node starts 8 bytes after the address that ksz returns.
-        boost.gj* result = ((boost.gj*)(((byte*)ksz(((boost.intrusive.ok*)iterator))) + 8));
+        boost.gj* result = ((boost.gj*)(((byte*)(*GetNodePointer(((boost.intrusive.ok*)iterator)))) + 8));
         return result;
     }
     
@@ -145,22 +145,22 @@ internal partial class Module1 {
     }
     
     internal static unsafe int FirstXDistance(ggl.BoxCoords* box) {
-        int result = ksb(jtm(box), 0);
+        int result = ReadPointXSlot(RecordHeadPointer(box));
         return result;
     }
     
     internal static unsafe int FirstYDistance(ggl.BoxCoords* box) {
-        int result = ksd(jtm(box), 0);
+        int result = ReadPointYSlot(RecordHeadPointer(box));
         return result;
     }
     
     internal static unsafe int SecondXDistance(ggl.BoxCoords* box) {
-        int result = ksb(jtn(box), 0);
+        int result = ReadPointXSlot(RecordSecondPointer(box));
         return result;
     }
     
     internal static unsafe int SecondYDistance(ggl.BoxCoords* box) {
-        int result = ksd(jtn(box), 0);
+        int result = ReadPointYSlot(RecordSecondPointer(box));
         return result;
     }
     
@@ -175,7 +175,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.intrusive.ok* IncrementNode(boost.intrusive.ok* node) {
-        *((int*)node) = kqw(*((int*)node));
+        *((int*)node) = (int)GetNextNode((boost.intrusive.nw*)(*((int*)node)));
         boost.intrusive.ok* result = node;
         return result;
     }
@@ -213,14 +213,14 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int SquaredDistance2D(ggl.PointCoords* p1, ggl.PointCoords* p2) {
         int result;
-        int delta = (ksd(p2, 0) - ksd(p1, 0));
+        int delta = (ReadPointYSlot(p2) - ReadPointYSlot(p1));
         result = (((delta * delta) + SquaredDistance1D(p1, p2)));
         return result;
     }
     
     internal static unsafe int SquaredDistance1D(ggl.PointCoords* p1, ggl.PointCoords* p2) {
         int result;
-        int delta = (ksb(p2, 0) - ksb(p1, 0));
+        int delta = (ReadPointXSlot(p2) - ReadPointXSlot(p1));
         result = (((delta * delta) + ZeroDistance(p1, p2)));
         return result;
     }
@@ -328,13 +328,13 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.interprocess.NsNode.iterator* InitIteratorToBegin(boost.interprocess.NsNode.iterator* self, boost.interprocess.NsNode* container) {
-        kup(container, self);
+        LinkNodeAfter((boost.intrusive.nv*)container, (boost.intrusive.ok*)self);
         boost.interprocess.NsNode.iterator* result = self;
         return result;
     }
     
     internal static unsafe boost.interprocess.NsNode.iterator* InitIteratorToEnd(boost.interprocess.NsNode.iterator* self, boost.interprocess.NsNode* container) {
-        kuq(container, self);
+        LinkNodeBefore((boost.intrusive.nv*)container, (boost.intrusive.ok*)self);
         boost.interprocess.NsNode.iterator* result = self;
         return result;
     }
@@ -347,7 +347,7 @@ internal partial class Module1 {
     internal static unsafe boost.intrusive.ok* LinkNodeAfter(boost.intrusive.nv* container, boost.intrusive.ok* node) {
         // Passes the pointer that kqw gives for the container's next-pointer field (offset 4).
         // LinkNodeBefore passes that field itself.
-        ksx(node, kqw(GetHookNextPointer(container)), ((void*)container));
+        ksx(node, GetNextNode(GetHookNextPointer(container)), ((void*)container));
         boost.intrusive.ok* result = node;
         return result;
     }
@@ -550,13 +550,13 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.interprocess.detail.kj* InitDetailIteratorToStart(boost.interprocess.detail.kj* self, boost.interprocess.hj* container) {
-        jnz(container, self);
+        InitProxyAtBegin((std.RangeHeader*)container, (std.ProxyNode*)self);
         boost.interprocess.detail.kj* result = self;
         return result;
     }
     
     internal static unsafe boost.interprocess.detail.kj* InitDetailIteratorToEnd(boost.interprocess.detail.kj* self, boost.interprocess.hj* container) {
-        joa(container, self);
+        InitProxyAtEnd((std.RangeHeader*)container, (std.ProxyNode*)self);
         boost.interprocess.detail.kj* result = self;
         return result;
     }
@@ -713,7 +713,7 @@ internal partial class Module1 {
 
     internal static unsafe boost.pz* ResetPzSharedCount(boost.pz* pointer) {
         *((int*)pointer) = (int)0;
-        izx(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ResetSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
         return pointer;
     }
     
