@@ -33,7 +33,7 @@ namespace boost
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ec { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct mutex { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct recursive_mutex { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct condition_variable { }
+    [StructLayout(LayoutKind.Sequential, Size = 44)] internal struct condition_variable { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct thread { }
     [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct exception { }
     // Values held in containers and tag types.
@@ -58,7 +58,7 @@ namespace boost.detail
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct shared_count { }
     // The state word at 0, the lazily created event at 4.
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct basic_timed_mutex { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct basic_condition_variable { }
+    [StructLayout(LayoutKind.Sequential, Size = 44)] internal struct basic_condition_variable { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct thread_data_base { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct qn { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct qo { }
