@@ -14,7 +14,7 @@ internal unsafe partial class Module1
     private static readonly HashSet<string> heldMutexNames = new HashSet<string>();
     private static int lastHandle;
 
-    /// <summary>A named mutex: the file it locks, and its name while this process holds it.</summary>
+    /// <summary>A named mutex: the file it locks (none when this process held the name), and its name while held.</summary>
     private sealed class NamedMutex : IDisposable
     {
         internal FileStream File;
@@ -23,7 +23,7 @@ internal unsafe partial class Module1
         public void Dispose()
         {
             if (HeldName != null) lock (handles) heldMutexNames.Remove(HeldName);
-            File.Dispose();
+            File?.Dispose();
         }
     }
 
@@ -54,27 +54,27 @@ internal unsafe partial class Module1
     internal static void* CreateMutexW(void* lpMutexAttributes, int bInitialOwner, char* lpName)
     {
         var name = lpName == null ? "" : new string(lpName);
-        var safe = name;
-        foreach (var c in Path.GetInvalidFileNameChars()) safe = safe.Replace(c, '_');
         var mutex = new NamedMutex();
-        mutex.File = new FileStream(Path.Combine(Path.GetTempPath(), "mutex." + safe + ".lock"),
-            FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-        var exists = true;
         lock (handles)
         {
+            // A second file opened and closed here would drop this process's lock on it, so a
+            // name this process holds is answered from the set alone.
             if (!heldMutexNames.Contains(name))
             {
+                var safe = name;
+                foreach (var c in Path.GetInvalidFileNameChars()) safe = safe.Replace(c, '_');
+                mutex.File = new FileStream(Path.Combine(Path.GetTempPath(), "mutex." + safe + ".lock"),
+                    FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 try
                 {
                     mutex.File.Lock(0, 1);
                     heldMutexNames.Add(name);
                     mutex.HeldName = name;
-                    exists = false;
                 }
                 catch (IOException) { }
             }
         }
-        lastError = exists ? ERROR_ALREADY_EXISTS : 0;
+        lastError = mutex.HeldName == null ? ERROR_ALREADY_EXISTS : 0;
         return AddHandle(mutex);
     }
 
