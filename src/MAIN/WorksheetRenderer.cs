@@ -148,13 +148,36 @@ namespace MAIN
         }
 
         /// <summary>
-        /// What the view shows, as one image.
+        /// What the view shows, as one image: each control drawn over its parent, within it.
         /// </summary>
         public static Bitmap snapshot(Control view)
         {
             Bitmap image = new Bitmap(view.Width, view.Height);
-            view.DrawToBitmap(image, new Rectangle(Point.Empty, view.Size));
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                drawControl(view, g, Point.Empty);
+            }
             return image;
+        }
+
+        private static void drawControl(Control control, Graphics g, Point at)
+        {
+            GraphicsState state = g.Save();
+            g.SetClip(new Rectangle(at, control.Size), CombineMode.Intersect);
+            using (Bitmap own = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height)))
+            {
+                control.DrawToBitmap(own, new Rectangle(Point.Empty, own.Size));
+                g.DrawImage(own, at);
+            }
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = control.Controls[i];
+                if (child.Visible)
+                {
+                    drawControl(child, g, new Point(at.X + child.Left, at.Y + child.Top));
+                }
+            }
+            g.Restore(state);
         }
     }
 }
