@@ -1,4 +1,4 @@
-// Stand-in for the product's own types that the native module names: sized structs only.
+// The product's own types that the native module names: sized structs, laid out as it reads them.
 using System.Runtime.InteropServices;
 
 // The last error of CreateMutexW at 0, the mutex handle at 4.
