@@ -34,17 +34,19 @@ namespace MAIN.Tests
             {
                 settings.Add(extra);
             }
-            return new Manager(settings);
+            Manager manager = new Manager(settings);
+            s_penFiles[manager] = file;
+            return manager;
         }
 
-        public static string penFile(Manager manager)
-        {
-            return ((NameValueCollection)field(manager, "m_settings"))["PenData"];
-        }
+        private static readonly Dictionary<Manager, string> s_penFiles = new Dictionary<Manager, string>();
 
+        /// <summary>
+        /// Pen data arriving later: lines appended to the Manager's pen-data file.
+        /// </summary>
         public static void append(Manager manager, string lines)
         {
-            File.AppendAllText(penFile(manager), lines);
+            File.AppendAllText(s_penFiles[manager], lines);
         }
 
         /// <summary>
