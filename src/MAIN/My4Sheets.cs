@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing.Imaging;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -50,8 +49,6 @@ namespace MAIN
 			(m_nextHRS = new ButtonHRS("Sheets_Next", true)).placeIn(nextPanel, nextHRS_MouseClick);
 			(m_inHRS = new ButtonHRS("Sheets_ZoomIn", true)).placeIn(inPanel, inHRS_MouseClick);
 			(m_outHRS = new ButtonHRS("Sheets_ZoomOut", true)).placeIn(outPanel, outHRS_MouseClick);
-			m_worksheetId = new List<string>();
-			m_worksheet = new List<WorksheetRenderer>();
 			update(true);
 			createRoundedRectangle();
 			updateTimer.Start();
@@ -80,8 +77,7 @@ namespace MAIN
 		}
 
 		/// <summary>
-		/// Redraws once the Manager's last-event time has moved on, or when forced; the sheets are
-		/// built anew when the worksheets at the current position change.
+		/// Redraws once the Manager's last-event time has moved on, or when forced.
 		/// </summary>
 		public void update(bool force)
 		{
@@ -90,13 +86,8 @@ namespace MAIN
 				return;
 			}
 			m_lastEventTime = m_manager.LastEventTime;
-			List<string> ids = m_manager.getWorksheetIds(m_manager.Position, 4);
-			if (!ids.SequenceEqual(m_worksheetId))
-			{
-				m_worksheetId = ids;
-				m_worksheet = WorksheetRenderer.fill(new Panel[] { panel1, panel2, panel3, panel4 }, ids);
-			}
-			m_worksheet.ForEach(w => w.Invalidate());
+			m_worksheetId = m_manager.getWorksheetIds(m_manager.Position, 4);
+			m_worksheet = WorksheetRenderer.fill(new Panel[] { panel1, panel2, panel3, panel4 }, m_worksheetId, m_worksheet);
 		}
 
 		public void copy()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
@@ -124,11 +125,16 @@ namespace MAIN
         }
 
         /// <summary>
-        /// Puts a renderer for each worksheet id into the panel of the same place, fitted to it;
-        /// the panels left over are emptied.
+        /// Redraws the renderers shown while they show these worksheet ids; else puts a renderer
+        /// for each id into the panel of the same place, fitted to it, and empties the rest.
         /// </summary>
-        public static List<WorksheetRenderer> fill(Panel[] panels, List<string> ids)
+        public static List<WorksheetRenderer> fill(Panel[] panels, List<string> ids, List<WorksheetRenderer> shown)
         {
+            if (shown != null && shown.Select(r => r.WorksheetId).SequenceEqual(ids))
+            {
+                shown.ForEach(r => r.Invalidate());
+                return shown;
+            }
             List<WorksheetRenderer> renderers = new List<WorksheetRenderer>();
             for (int i = 0; i < panels.Length; i++)
             {
