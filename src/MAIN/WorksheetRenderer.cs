@@ -24,8 +24,6 @@ namespace MAIN
 
         public string WorksheetId { get { return m_worksheetId; } }
 
-        public float Zoom { get { return m_zoom; } }
-
         public Worksheet worksheet()
         {
             return Manager.s_instance.getWorksheet(m_worksheetId);
