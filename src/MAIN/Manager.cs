@@ -22,6 +22,11 @@ namespace MAIN
         /// </summary>
         public HandleAction ActionHandler;
 
+        /// <summary>
+        /// The paper of a worksheet whose size nothing has told, in pen units.
+        /// </summary>
+        private static readonly Size s_defaultPaper = new Size(2100, 2970);
+
         private NameValueCollection m_settings;
         private PenDongle m_dongle;
         private List<Worksheet> m_worksheets = new List<Worksheet>();
@@ -131,7 +136,7 @@ namespace MAIN
             Worksheet worksheet = getWorksheet(worksheetId);
             if (worksheet == null)
             {
-                updateWorksheet(worksheetId, new Size(2100, 2970));
+                updateWorksheet(worksheetId, s_defaultPaper);
                 worksheet = getWorksheet(worksheetId);
             }
             worksheet.Marks.Add(mark);
@@ -223,7 +228,7 @@ namespace MAIN
         public void addPage()
         {
             saveHistory();
-            Size paperSize = m_worksheets.Count > 0 ? m_worksheets[Position].PaperSize : new Size(2100, 2970);
+            Size paperSize = m_worksheets.Count > 0 ? m_worksheets[Position].PaperSize : s_defaultPaper;
             string id;
             do
             {
