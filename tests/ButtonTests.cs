@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MAIN.Tests
@@ -48,6 +51,23 @@ namespace MAIN.Tests
             Assert.Equal(alert, T.pixel(button, 16, 16));
             button.Alert = false;
             Assert.Equal(rest, T.pixel(button, 16, 16));
+        }
+
+        /// <summary>
+        /// Mono sends no leave to a button disabled under the mouse: enabled again, it shows its
+        /// own image, not the hover one.
+        /// </summary>
+        [Fact]
+        public void ButtonDisabledUnderTheMouseLosesItsHover()
+        {
+            ButtonHR button = new ButtonHR("Editor_Cut", true);
+            typeof(Control).GetMethod("OnMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            Assert.Equal(centre(ButtonHR.loadImage("Editor_Cut_Hover")), T.pixel(button, 16, 16));
+
+            button.Enabled = false;
+            button.Enabled = true;
+
+            Assert.Equal(centre(ButtonHR.loadImage("Editor_Cut")), T.pixel(button, 16, 16));
         }
     }
 }

@@ -136,6 +136,12 @@ namespace MAIN.Tests
 
             Tools.handleRedo();
             Assert.Equal(new[] { "#ff0000", "#0000ff" }, colours("a"));
+
+            Tools.handleAddPage();
+            Tools.handleUndo();
+            Assert.Equal("a", Editor.WorksheetId);
+            Tools.handleRedo();
+            Assert.Equal(m_manager.Worksheets[1].Id, Editor.WorksheetId);
         }
 
         private string[] colours(string worksheetId)

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MAIN.Tests
@@ -74,6 +76,35 @@ namespace MAIN.Tests
 
                 Assert.Equal(s_colours[0].ToArgb(), page.GetPixel(after.X, after.Y).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), page.GetPixel(before.X, before.Y).ToArgb());
+            }
+        }
+
+        /// <summary>
+        /// Print > OK, Print preview, Print > OK in one run: the prints go to the printer and the
+        /// preview only previews, whichever dialog the document went through before.
+        /// </summary>
+        [Fact]
+        public void PrintAndPreviewEachKeepTheirOwnKindInAnyOrder()
+        {
+            using (WorksheetPrinter printer = new WorksheetPrinter())
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                List<bool> previewed = new List<bool>();
+                printer.PrintPage += (sender, e) => previewed.Add(printer.PrintController.IsPreview);
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                    Button ok = T.all<Button>(dialog).FirstOrDefault(b => b.Text == "OK");
+                    if (ok != null) ok.PerformClick(); else dialog.Close();
+                };
+                timer.Start();
+                List<string> ids = new List<string> { "p1" };
+
+                printer.print(ids);
+                printer.preview(ids);
+                printer.print(ids);
+
+                Assert.Equal(new[] { false, true, false }, previewed);
             }
         }
     }

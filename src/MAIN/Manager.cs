@@ -32,8 +32,8 @@ namespace MAIN
         private List<Worksheet> m_worksheets = new List<Worksheet>();
         private List<PenInfo> m_pens = new List<PenInfo>();
         private List<Mark> m_copied = new List<Mark>();
-        private Stack<List<Worksheet>> m_undo = new Stack<List<Worksheet>>();
-        private Stack<List<Worksheet>> m_redo = new Stack<List<Worksheet>>();
+        private Stack<Tuple<List<Worksheet>, int>> m_undo = new Stack<Tuple<List<Worksheet>, int>>();
+        private Stack<Tuple<List<Worksheet>, int>> m_redo = new Stack<Tuple<List<Worksheet>, int>>();
         private int m_position;
         private int m_pageCount;
         private long m_lastEventTime;
@@ -188,12 +188,12 @@ namespace MAIN
         }
 
         /// <summary>
-        /// Keeps the worksheets as they are now, so that undo can bring them back; called before
-        /// each edit.
+        /// Keeps the worksheets and the current position as they are now, so that undo can bring
+        /// them back; called before each edit.
         /// </summary>
         public void saveHistory()
         {
-            m_undo.Push(cloneWorksheets());
+            m_undo.Push(saveState());
             m_redo.Clear();
         }
 
@@ -201,9 +201,8 @@ namespace MAIN
         {
             if (CanUndo)
             {
-                m_redo.Push(cloneWorksheets());
-                m_worksheets = m_undo.Pop();
-                changed();
+                m_redo.Push(saveState());
+                restoreState(m_undo.Pop());
             }
         }
 
@@ -211,15 +210,20 @@ namespace MAIN
         {
             if (CanRedo)
             {
-                m_undo.Push(cloneWorksheets());
-                m_worksheets = m_redo.Pop();
-                changed();
+                m_undo.Push(saveState());
+                restoreState(m_redo.Pop());
             }
         }
 
-        private List<Worksheet> cloneWorksheets()
+        private Tuple<List<Worksheet>, int> saveState()
         {
-            return m_worksheets.ConvertAll(w => w.clone());
+            return Tuple.Create(m_worksheets.ConvertAll(w => w.clone()), Position);
+        }
+
+        private void restoreState(Tuple<List<Worksheet>, int> state)
+        {
+            m_worksheets = state.Item1;
+            Position = state.Item2;
         }
 
         /// <summary>

@@ -54,11 +54,13 @@ namespace MAIN
         }
 
         /// <summary>
-        /// Prints the worksheets, one a page, once the print dialog is confirmed.
+        /// Prints the worksheets, one a page, once the print dialog is confirmed. The print and
+        /// preview dialogs each leave their own controller on the document, so both start anew.
         /// </summary>
         public void print(List<String> worksheetIds)
         {
             m_worksheetIds = worksheetIds;
+            PrintController = new StandardPrintController();
             if (m_printDialog.ShowDialog() == DialogResult.OK)
             {
                 Print();
@@ -68,6 +70,7 @@ namespace MAIN
         public void preview(List<String> worksheetIds)
         {
             m_worksheetIds = worksheetIds;
+            PrintController = new StandardPrintController();
             m_previewDialog.ShowDialog();
         }
 
