@@ -1001,6 +1001,7 @@ internal partial class Module1
 		// fill has no gap.
 		a.CloseFigure();
 		b = new Region(a);
+		a.Dispose();
 		Region c = b;
 		return c;
 	}
