@@ -18,7 +18,7 @@ internal unsafe partial class Module1
 {
     internal static BufferItem* UninitializedCopyItems(ItemBuffer* self, ElementIterator _First, ElementIterator _Last, BufferItem* _Ptr)
     {
-        var result = jkb(_First, _Last, _Ptr, (ItemAllocator*)((nint)self + 8));
+        var result = CopyConstructItems(_First, _Last, _Ptr, (ItemAllocator*)((nint)self + 8));
         return result;
     }
     internal static AllocatorBase* AsAllocatorBase(AllocatorBase* self, ItemAllocator* allocator)
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
     }
     internal static void ConstructItemAt(ItemAllocator* self, BufferItem* _Ptr, BufferItem* _Val)
     {
-        jlf(_Ptr, _Val);
+        CopyConstructItem(_Ptr, _Val);
     }
     internal static void DestroyItemAt(ItemAllocator* self, BufferItem* _Ptr)
     {
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
     }
     internal static void ConstructWideAt(WideAllocator* self, ElementReference* _Ptr, ElementReference* _Val)
     {
-        jlh(_Ptr, _Val);
+        CopyConstructWide(_Ptr, _Val);
     }
     internal static void DestroyWideAt(WideAllocator* self, ElementReference* _Ptr)
     {
@@ -98,7 +98,7 @@ internal unsafe partial class Module1
     }
     internal static void ConstructRecordAt(RecordAllocator* self, BoxCoords* _Ptr, BoxCoords* _Val)
     {
-        jlj(_Ptr, _Val);
+        CopyConstructRecord(_Ptr, _Val);
     }
     internal static void DestroyRecordAt(RecordAllocator* self, BoxCoords* _Ptr)
     {
@@ -106,7 +106,7 @@ internal unsafe partial class Module1
     }
     internal static void ReleaseBufferHolder(BufferHolder* self)
     {
-        jkn((IntBufferBase*)self);
+        DestroyIntBufferBase((IntBufferBase*)self);
     }
     /// <summary>
     /// Offsets 12, 16 and 20 hold first, last and end pointers of 8-byte elements. All three are
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
             // end = first + 32 bytes.
             if (GetIntMaxSize(self) < _Capacity)
             {
-                jkr();
+                ThrowLengthError();
             }
             else
             {
@@ -177,7 +177,7 @@ internal unsafe partial class Module1
     }
     internal static PointCoords* AllocateIntBlock(ElementVectorTraits* self, uint _Count)
     {
-        var result = jln(_Count, 0);
+        var result = AllocatePointBlock(_Count, 0);
         return result;
     }
     internal static uint MaxAllocatorSize(ElementVectorTraits* self)
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* FreeItemBlock(BufferItem* self, uint flags)
     {
-        jgs(self);
+        DestroyItem(self);
         if ((flags & (uint)1) != 0)
         {
             delete((void*)self);
@@ -267,7 +267,7 @@ internal unsafe partial class Module1
     }
     internal static void* FreeWideBlock(ElementReference* self, uint flags)
     {
-        jhe(self);
+        DestroyWide(self);
         if ((flags & (uint)1) != 0)
         {
             delete((void*)self);
@@ -296,7 +296,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        izg((_Iterator_base_aux*)self, _Pvector);
+        SetIteratorContainer((_Iterator_base_aux*)self, _Pvector);
         *(PointCoords**)((nint)self + 4) = _Ptr;
         return self;
     }
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
     }
     internal static IteratorBaseImpl* ResetIteratorBase(IteratorBaseImpl* self)
     {
-        izf((_Iterator_base_aux*)self);
+        InitIteratorBaseAux((_Iterator_base_aux*)self);
         return self;
     }
     internal static uint IntBufferSize(EntryElement* self)
@@ -319,7 +319,7 @@ internal unsafe partial class Module1
     }
     internal static IntBufferWrapper* MoveAssignIntBuffer(IntBufferWrapper* self, IntBufferWrapper* other)
     {
-        jlx((EntryElement*)self, (EntryElement*)other);
+        AssignIntBuffer((EntryElement*)self, (EntryElement*)other);
         return self;
     }
     internal static ElementReference* UncheckedWideBegin(ConstElementIterator* _It, _Different_checked_iterator_base_type_tag tag)
@@ -353,7 +353,7 @@ internal unsafe partial class Module1
     }
     internal static PointCoords* UninitializedCopyIntItems(EntryElement* self, IntIterator _First, IntIterator _Last, PointCoords* _Ptr)
     {
-        var result = jmh(_First, _Last, _Ptr, (ElementVectorTraits*)((nint)self + 8));
+        var result = CopyConstructIntItems(_First, _Last, _Ptr, (ElementVectorTraits*)((nint)self + 8));
         return result;
     }
     internal static void DestroyIntAt(ElementVectorTraits* self, PointCoords* _Ptr)
@@ -380,7 +380,7 @@ internal unsafe partial class Module1
     }
     internal static void ConstructIntAt(ElementVectorTraits* self, PointCoords* _Ptr, PointCoords* _Val)
     {
-        jmn(_Ptr, _Val);
+        CopyConstructInt(_Ptr, _Val);
     }
     internal static PointCoords* UncheckedIntIterator(IntIterator* _It)
     {
@@ -414,20 +414,19 @@ internal unsafe partial class Module1
         return result;
     }
     /// <summary>
-    /// jai must be ready before this runs. Each set's two-pi and radians-per-degree values read its
-    /// pi, so they must come after it.
+    /// Each set's two-pi and radians-per-degree values read its pi, so they must come after it.
     /// </summary>
     internal static void InitPiSetA()
     {
-        bfi = jai();
+        PiSetA = Math.PI;
     }
     internal static void InitTwoPiSetA()
     {
-        beu = 2 * bfi;
+        TwoPiSetA = 2 * PiSetA;
     }
     internal static void InitRadiansPerDegreeSetA()
     {
-        bew = bfi / 180;
+        RadiansPerDegreeSetA = PiSetA / 180;
     }
     /// <summary>
     /// Must run after InitRadiansPerDegreeSetA, since it divides by that value. Example: pi / 180
@@ -435,7 +434,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void InitDegreesPerRadianSetA()
     {
-        bes = 1 / bew;
+        DegreesPerRadianSetA = 1 / RadiansPerDegreeSetA;
     }
     internal static Colour* SetColourArgb(Colour* self, uint argb)
     {
@@ -452,36 +451,36 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void InitPiSetB()
     {
-        bly = jai();
+        PiSetB = Math.PI;
     }
     internal static void InitTwoPiSetB()
     {
-        blg = 2 * bly;
+        TwoPiSetB = 2 * PiSetB;
     }
     internal static void InitRadiansPerDegreeSetB()
     {
-        bli = bly / 180;
+        RadiansPerDegreeSetB = PiSetB / 180;
     }
     internal static void InitDegreesPerRadianSetB()
     {
-        ble = 1 / bli;
+        DegreesPerRadianSetB = 1 / RadiansPerDegreeSetB;
     }
     internal static void ReleaseSharedHandle(SharedHandle* self)
     {
-        jga((boost.detail.shared_count*)((nint)self + 4));
+        ReleaseSharedCount((boost.detail.shared_count*)((nint)self + 4));
     }
     internal static void ReleaseSharedPointerA(SharedPointer* self)
     {
-        jga((boost.detail.shared_count*)((nint)self + 4));
+        ReleaseSharedCount((boost.detail.shared_count*)((nint)self + 4));
     }
     internal static void ReleaseSharedPointerB(SharedPointerB* self)
     {
-        jga((boost.detail.shared_count*)((nint)self + 4));
+        ReleaseSharedCount((boost.detail.shared_count*)((nint)self + 4));
     }
     internal static SharedPointer* AssignSharedPointerA(SharedPointer* self, SharedPointer* other)
     {
         *(int*)self = *(int*)other;
-        izx((boost.detail.shared_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)other + 4));
+        AssignSharedCount((boost.detail.shared_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)other + 4));
         return self;
     }
     internal static Control* GetSharedHandleControl(SharedHandle* self)
@@ -565,19 +564,19 @@ internal unsafe partial class Module1
     }
     internal static void InitPiSetC()
     {
-        bof = jai();
+        PiSetC = Math.PI;
     }
     internal static void InitTwoPiSetC()
     {
-        bnr = 2 * bof;
+        TwoPiSetC = 2 * PiSetC;
     }
     internal static void InitRadiansPerDegreeSetC()
     {
-        bnt = bof / 180;
+        RadiansPerDegreeSetC = PiSetC / 180;
     }
     internal static void InitDegreesPerRadianSetC()
     {
-        bnp = 1 / bnt;
+        DegreesPerRadianSetC = 1 / RadiansPerDegreeSetC;
     }
     internal static int ToBrokenDownUtcFourth(tm* _Tm, long* _Time)
     {
@@ -586,19 +585,19 @@ internal unsafe partial class Module1
     }
     internal static void InitPiSetD()
     {
-        bqs = jai();
+        PiSetD = Math.PI;
     }
     internal static void InitTwoPiSetD()
     {
-        bqa = 2 * bqs;
+        TwoPiSetD = 2 * PiSetD;
     }
     internal static void InitRadiansPerDegreeSetD()
     {
-        bqc = bqs / 180;
+        RadiansPerDegreeSetD = PiSetD / 180;
     }
     internal static void InitDegreesPerRadianSetD()
     {
-        bpy = 1 / bqc;
+        DegreesPerRadianSetD = 1 / RadiansPerDegreeSetD;
     }
     /// <summary>
     /// GetLastError is read immediately after CreateMutexW, before any other call can overwrite it.
@@ -638,7 +637,7 @@ internal unsafe partial class Module1
     }
     internal static void ReleaseSharedPointerC(SharedPointerC* self)
     {
-        jga((boost.detail.shared_count*)((nint)self + 4));
+        ReleaseSharedCount((boost.detail.shared_count*)((nint)self + 4));
     }
     internal static Host* GetHostPointer(SharedPointerC* self)
     {
@@ -652,19 +651,19 @@ internal unsafe partial class Module1
     }
     internal static void InitPiSetE()
     {
-        bvs = jai();
+        PiSetE = Math.PI;
     }
     internal static void InitTwoPiSetE()
     {
-        bvd = 2 * bvs;
+        TwoPiSetE = 2 * PiSetE;
     }
     internal static void InitRadiansPerDegreeSetE()
     {
-        bvf = bvs / 180;
+        RadiansPerDegreeSetE = PiSetE / 180;
     }
     internal static void InitDegreesPerRadianSetE()
     {
-        bvb = 1 / bvf;
+        DegreesPerRadianSetE = 1 / RadiansPerDegreeSetE;
     }
     internal static int ToBrokenDownUtcSixth(tm* _Tm, long* _Time)
     {
@@ -673,19 +672,19 @@ internal unsafe partial class Module1
     }
     internal static void InitPiSetF()
     {
-        caw = jai();
+        PiSetF = Math.PI;
     }
     internal static void InitTwoPiSetF()
     {
-        cai = 2 * caw;
+        TwoPiSetF = 2 * PiSetF;
     }
     internal static void InitRadiansPerDegreeSetF()
     {
-        cak = caw / 180;
+        RadiansPerDegreeSetF = PiSetF / 180;
     }
     internal static void InitDegreesPerRadianSetF()
     {
-        cag = 1 / cak;
+        DegreesPerRadianSetF = 1 / RadiansPerDegreeSetF;
     }
     internal static _Container_base_aux* GetContainerBase(_Aux_cont* self)
     {
@@ -817,29 +816,29 @@ internal unsafe partial class Module1
         var result = (uint)(*(int*)self);
         return result;
     }
-    internal static time_duration* jaf(time_duration* self, int hour, int min, int sec, long fs)
+    internal static time_duration* InitTimeDuration(time_duration* self, int hour, int min, int sec, long fs)
     {
-        jbb((DurationValue*)self, hour, min, sec, fs);
+        InitDurationValue((DurationValue*)self, hour, min, sec, fs);
         return self;
     }
-    internal static time_duration* jaf(time_duration* self, special_values sv)
+    internal static time_duration* InitTimeDuration(time_duration* self, special_values sv)
     {
-        jbb((DurationValue*)self, sv);
+        InitDurationValue((DurationValue*)self, sv);
         return self;
     }
-    internal static time_duration* jaf(time_duration* self, TickCount ticks)
+    internal static time_duration* InitTimeDuration(time_duration* self, TickCount ticks)
     {
-        jbb((DurationValue*)self, ticks);
+        InitDurationValue((DurationValue*)self, ticks);
         return self;
     }
     internal static ptime* InitPtimeSpecial(ptime* self, special_values sv)
     {
-        jte((PtimeValue*)self, sv);
+        InitPtimeValue((PtimeValue*)self, sv);
         return self;
     }
     internal static ptime* InitPtimeDefault(ptime* self)
     {
-        jti(self);
+        InitPtimeNotADateTime(self);
         var result = self;
         return result;
     }
@@ -862,9 +861,9 @@ internal unsafe partial class Module1
     {
         int state;
         bool locked;
-        // When oiu on bit 31 returns false, the lock was taken at once and no waiter count or
+        // When InterlockedBitTestAndSet on bit 31 returns false, the lock was taken at once and no waiter count or
         // event is involved.
-        if (!oiu((int*)self, 31))
+        if (!InterlockedBitTestAndSet((int*)self, 31))
         {
             locked = true;
         }
@@ -912,7 +911,7 @@ internal unsafe partial class Module1
                     // WaitForSingleObject returns zero only when the event was signalled. Any
                     // other result, timeout or failure, removes this thread from the waiter count
                     // before returning false, or the count would stay one too high.
-                    if (WaitForSingleObject(eventHandle, jsh(wait_until)) != 0)
+                    if (WaitForSingleObject(eventHandle, MillisecondsUntil(wait_until)) != 0)
                     {
                         InterlockedDecrement((int*)self);
                         return false;
@@ -976,9 +975,9 @@ internal unsafe partial class Module1
         // bits as they were. previous is the word as it was before the release.
         previous = InterlockedExchangeAdd((int*)self, int.MinValue);
         // The event is signalled only when no wake-up is pending (bit 30 clear), at least one
-        // waiter is counted (previous above int.MinValue means some low bit is set), and oiu on
+        // waiter is counted (previous above int.MinValue means some low bit is set), and InterlockedBitTestAndSet on
         // bit 30 returns false. Otherwise waiters would be woken twice for one release.
-        if ((previous & 1073741824) == 0 && previous > int.MinValue && !oiu((int*)self, 30))
+        if ((previous & 1073741824) == 0 && previous > int.MinValue && !InterlockedBitTestAndSet((int*)self, 30))
         {
             SetEvent(GetEventHandle(self));
         }
@@ -990,10 +989,10 @@ internal unsafe partial class Module1
     internal static void* GetEventHandle(boost.detail.basic_timed_mutex* self)
     {
         void* result, created, existing;
-        var current = jrr((void**)((nint)self + 4));
+        var current = InterlockedReadAcquire((void**)((nint)self + 4));
         if (current == null)
         {
-            created = jrq(boost.detail.win32.event_type.auto_reset_event, boost.detail.win32.initial_event_state.event_initially_reset);
+            created = CreateAnonymousEvent(boost.detail.win32.event_type.auto_reset_event, boost.detail.win32.initial_event_state.event_initially_reset);
             existing = __InlineInterlockedCompareExchangePointer((void**)((nint)self + 4), created, null);
             // Another thread published its event first. This thread's event is closed and the
             // stored one is used, so exactly one handle lives in the slot.
@@ -1015,19 +1014,19 @@ internal unsafe partial class Module1
     }
     internal static void InitPiSetG()
     {
-        ccs = jai();
+        PiSetG = Math.PI;
     }
     internal static void InitTwoPiSetG()
     {
-        cbz = 2 * ccs;
+        TwoPiSetG = 2 * PiSetG;
     }
     internal static void InitRadiansPerDegreeSetG()
     {
-        ccc = ccs / 180;
+        RadiansPerDegreeSetG = PiSetG / 180;
     }
     internal static void InitDegreesPerRadianSetG()
     {
-        cbx = 1 / ccc;
+        DegreesPerRadianSetG = 1 / RadiansPerDegreeSetG;
     }
     internal static uint GetColourArgb(Colour* self)
     {
@@ -1048,7 +1047,7 @@ internal unsafe partial class Module1
     }
     internal static ErrorInfoSet* CopyErrorInfoSet(ErrorInfoSet* self, ErrorInfoSet* x)
     {
-        jts(self, *(int*)x);
+        SetErrorInfoContainer(self, *(int*)x);
         var result = self;
         return result;
     }
@@ -1059,20 +1058,20 @@ internal unsafe partial class Module1
     }
     internal static DayField* InitDayField(DayField* self, ushort value)
     {
-        (*(ushort*)self) = jtv();
-        jtw(self, value);
+        (*(ushort*)self) = MinDay();
+        AssignDay(self, value);
         return self;
     }
     internal static YearField* InitYearField(YearField* self, ushort value)
     {
-        (*(ushort*)self) = jtx();
-        jty(self, value);
+        (*(ushort*)self) = MinYear();
+        AssignYear(self, value);
         return self;
     }
     internal static MonthField* InitMonthField(MonthField* self, ushort value)
     {
-        (*(ushort*)self) = jtz();
-        jua(self, value);
+        (*(ushort*)self) = MinMonth();
+        AssignMonth(self, value);
         return self;
     }
     internal static SpecialValueHolder* InitSpecialValueHolder(SpecialValueHolder* self, special_values sv)
@@ -1081,28 +1080,28 @@ internal unsafe partial class Module1
         switch (sv)
         {
             case special_values.not_a_date_time:
-                jue(self);
+                SetNotADateTime(self);
                 result = self;
                 break;
             case special_values.neg_infin:
-                jud(self);
+                SetNegInfin(self);
                 result = self;
                 break;
             case special_values.pos_infin:
-                juc(self);
+                SetPosInfin(self);
                 result = self;
                 break;
             case special_values.min_date_time:
-                jug(self);
+                SetMinDateTime(self);
                 result = self;
                 break;
             case special_values.max_date_time:
-                juf(self);
+                SetMaxDateTime(self);
                 result = self;
                 break;
             // Any value outside the listed ones is treated like not_a_date_time.
             default:
-                jue(self);
+                SetNotADateTime(self);
                 result = self;
                 break;
         }
@@ -1111,22 +1110,22 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsDateHolderValid(DateHolder* self)
     {
-        var result = juj(*(uint*)self);
+        var result = IsValidDayNumber(*(uint*)self);
         return result;
     }
-    internal static DurationValue* jbb(DurationValue* self, int hours_in, int minutes_in, int seconds_in, long frac_sec_in)
+    internal static DurationValue* InitDurationValue(DurationValue* self, int hours_in, int minutes_in, int seconds_in, long frac_sec_in)
     {
-        jtt((TickCount*)self, jun(hours_in, minutes_in, seconds_in, frac_sec_in));
+        InitTickCount((TickCount*)self, ToTicks(hours_in, minutes_in, seconds_in, frac_sec_in));
         return self;
     }
-    internal static DurationValue* jbb(DurationValue* self, special_values sv)
+    internal static DurationValue* InitDurationValue(DurationValue* self, special_values sv)
     {
-        jtu((TickCount*)self, sv);
+        InitSpecialTickCount((TickCount*)self, sv);
         return self;
     }
     internal static long GetTicksPerSecond()
     {
-        var result = jum();
+        var result = TicksPerSecond();
         return result;
     }
     /// <summary>
@@ -1139,33 +1138,33 @@ internal unsafe partial class Module1
         long result;
         if (GetTicksPerSecond() < 1000)
         {
-            result = jul(self) * (1000 / GetTicksPerSecond());
+            result = FractionalSeconds(self) * (1000 / GetTicksPerSecond());
         }
         else
         {
-            result = jul(self) / (GetTicksPerSecond() / 1000);
+            result = FractionalSeconds(self) / (GetTicksPerSecond() / 1000);
         }
         return result;
     }
-    internal static PtimeValue* jte(PtimeValue* self, boost.gregorian.date* day, time_duration* td, dst_flags dst)
+    internal static PtimeValue* InitPtimeValue(PtimeValue* self, boost.gregorian.date* day, time_duration* td, dst_flags dst)
     {
-        jup((PtimeBase*)self, day, td, dst);
+        InitPtimeBase((PtimeBase*)self, day, td, dst);
         return self;
     }
-    internal static PtimeValue* jte(PtimeValue* self, special_values sv)
+    internal static PtimeValue* InitPtimeValue(PtimeValue* self, special_values sv)
     {
-        jup((PtimeBase*)self, sv);
+        InitPtimeBase((PtimeBase*)self, sv);
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsPtimeValueSpecial(PtimeValue* self)
     {
-        var result = jur((PtimeBase*)self);
+        var result = IsSpecialTime((PtimeBase*)self);
         return result;
     }
     internal static time_duration* GetPtimeDifference(PtimeValue* self, time_duration* difference, ptime* rhs)
     {
-        juq(difference, (PtimeBase*)self, (PtimeBase*)rhs);
+        SubtractTimes(difference, (PtimeBase*)self, (PtimeBase*)rhs);
         var result = difference;
         return result;
     }
@@ -1173,7 +1172,7 @@ internal unsafe partial class Module1
     internal static bool PtimeLessThan(ptime* x, ptime* y)
     {
         int less;
-        if (!juo((PtimeValue*)y, x))
+        if (!IsNotLater((PtimeValue*)y, x))
         {
             less = 1;
         }
@@ -1184,23 +1183,23 @@ internal unsafe partial class Module1
         var result = less != 0;
         return result;
     }
-    internal static int* jtk(PointCoords* self)
+    internal static int* AccessPointX(PointCoords* self)
     {
-        var result = jxr((IntVector*)self);
+        var result = GetVectorX((IntVector*)self);
         return result;
     }
-    internal static int* jtl(PointCoords* self)
+    internal static int* AccessPointY(PointCoords* self)
     {
-        var result = jxs((IntVector*)self);
+        var result = GetVectorY((IntVector*)self);
         return result;
     }
-    internal static void jtk(PointCoords* self, int* v)
+    internal static void AccessPointX(PointCoords* self, int* v)
     {
-        jxt((IntVector*)self, *v);
+        SetVectorX((IntVector*)self, *v);
     }
-    internal static void jtl(PointCoords* self, int* v)
+    internal static void AccessPointY(PointCoords* self, int* v)
     {
-        jxu((IntVector*)self, *v);
+        SetVectorY((IntVector*)self, *v);
     }
     internal static PointCoords* RecordHeadPointer(BoxCoords* self)
     {

@@ -12,13 +12,13 @@ internal partial class Module1
 	public unsafe extern static double sqrt(double p0);
 
 	/// <summary>
-	/// Looks up the node's key first, then calls kbz with the search key on the left. The overload
-	/// below passes the two keys to kcb in the opposite order.
+	/// Looks up the node's key first, then calls KeyLessThanNodeKey with the search key on the left. The overload
+	/// below passes the two keys to NodeKeyLessThanKey in the opposite order.
 	/// </summary>
 	internal static unsafe bool CompareKeys(boost.interprocess.detail.lk.ll* a, std.AnyStorage* k, boost.interprocess.detail.lw* n)
 	{
 		bool b;
-		b = kbz((boost.interprocess.detail.lm*) a, k, GetNodeKey(n));
+		b = KeyLessThanNodeKey((boost.interprocess.detail.lm*) a, k, GetNodeKey(n));
 		return b;
 	}
 
@@ -35,7 +35,7 @@ internal partial class Module1
 	internal static unsafe bool CompareKeys(boost.interprocess.detail.lk.ll* a, boost.interprocess.detail.lw* n, std.AnyStorage* k)
 	{
 		bool b;
-		b = kcb((boost.interprocess.detail.lm*) a, GetNodeKey(n), k);
+		b = NodeKeyLessThanKey((boost.interprocess.detail.lm*) a, GetNodeKey(n), k);
 		return b;
 	}
 
@@ -69,33 +69,33 @@ internal partial class Module1
 	/// </summary>
 	internal static void InitPi1()
 	{
-		cku = jai();
+		Pi1 = System.Math.PI;
 	}
 
 	/// <summary>
-	/// Reads cku, so InitPi1 has to run first or the result is 0.
+	/// Reads Pi1, so InitPi1 has to run first or the result is 0.
 	/// </summary>
 	internal static void InitTwoPi1()
 	{
-		ckg = 2d * cku;
+		TwoPi1 = 2d * Pi1;
 	}
 
 	/// <summary>
-	/// Must run after InitPi1, because it reads cku. Example: if cku holds 3.14159, cki becomes
+	/// Must run after InitPi1, because it reads Pi1. Example: if Pi1 holds 3.14159, DegToRad1 becomes
 	/// about 0.0174533.
 	/// </summary>
 	internal static void InitDegToRad1()
 	{
-		cki = cku / 180d;
+		DegToRad1 = Pi1 / 180d;
 	}
 
 	/// <summary>
-	/// Must run after InitDegToRad1. If cki is still zero, the division gives positive infinity
+	/// Must run after InitDegToRad1. If DegToRad1 is still zero, the division gives positive infinity
 	/// rather than an exception.
 	/// </summary>
 	internal static void InitRadToDeg1()
 	{
-		cke = 1d / cki;
+		RadToDeg1 = 1d / DegToRad1;
 	}
 
 	internal static unsafe int GmtimeSafe2(tm* _Tm, long* _Time)
@@ -107,42 +107,42 @@ internal partial class Module1
 
 	internal static void InitPi2()
 	{
-		cps = jai();
+		Pi2 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi2()
 	{
-		cpi = 2d * cps;
+		TwoPi2 = 2d * Pi2;
 	}
 
 	internal static void InitDegToRad2()
 	{
-		cpk = cps / 180d;
+		DegToRad2 = Pi2 / 180d;
 	}
 
 	internal static void InitRadToDeg2()
 	{
-		cpg = 1d / cpk;
+		RadToDeg2 = 1d / DegToRad2;
 	}
 
 	internal static void InitPi3()
 	{
-		cqz = jai();
+		Pi3 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi3()
 	{
-		cqp = 2d * cqz;
+		TwoPi3 = 2d * Pi3;
 	}
 
 	internal static void InitDegToRad3()
 	{
-		cqr = cqz / 180d;
+		DegToRad3 = Pi3 / 180d;
 	}
 
 	internal static void InitRadToDeg3()
 	{
-		cqn = 1d / cqr;
+		RadToDeg3 = 1d / DegToRad3;
 	}
 
 	internal static unsafe int GmtimeSafe3(tm* _Tm, long* _Time)
@@ -154,31 +154,31 @@ internal partial class Module1
 
 	internal static void InitPi4()
 	{
-		ctk = jai();
+		Pi4 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi4()
 	{
-		css = 2d * ctk;
+		TwoPi4 = 2d * Pi4;
 	}
 
 	internal static void InitDegToRad4()
 	{
-		csu = ctk / 180d;
+		DegToRad4 = Pi4 / 180d;
 	}
 
 	internal static void InitRadToDeg4()
 	{
-		csq = 1d / csu;
+		RadToDeg4 = 1d / DegToRad4;
 	}
 
 	/// <summary>
-	/// The count handed to jga sits 4 bytes after the stored pointer. The release helpers that
+	/// The count handed to ReleaseSharedCount sits 4 bytes after the stored pointer. The release helpers that
 	/// follow use the same offset.
 	/// </summary>
 	internal static unsafe void ReleaseNodeHolder(boost.mi* a)
 	{
-		jga((boost.detail.shared_count*) ((nint) a + 4));
+		ReleaseSharedCount((boost.detail.shared_count*) ((nint) a + 4));
 	}
 
 	internal static unsafe boost.interprocess.InterprocessNode* GetHeldNode(boost.mi* a)
@@ -266,50 +266,50 @@ internal partial class Module1
 
 	internal static unsafe boost.intrusive.ListHeaderNode* BeginNode(boost.intrusive.ListHeaderNode* header)
 	{
-		boost.intrusive.ListHeaderNode* a = kbt(header);
+		boost.intrusive.ListHeaderNode* a = GetLeftNode(header);
 		return a;
 	}
 
 	internal static unsafe boost.intrusive.ListHeaderNode* EndNode(boost.intrusive.ListHeaderNode* header)
 	{
-		boost.intrusive.ListHeaderNode* a = kbo(header);
+		boost.intrusive.ListHeaderNode* a = UncastNode(header);
 		return a;
 	}
 
 	/// <summary>
-	/// Returns the in-order successor in the tree reached through kbt, kbu and kbs. If kbu(p) is
+	/// Returns the in-order successor in the tree reached through GetLeftNode, GetRightNode and GetParentNode. If GetRightNode(p) is
 	/// non-null, the result is the leftmost node under it. Otherwise the walk climbs while p is the
-	/// kbu-side child of a. The final test separates a real ancestor from the header reached at the
-	/// top, and in that case kbo(p) is returned instead.
+	/// right child of a. The final test separates a real ancestor from the header reached at the
+	/// top, and in that case UncastNode(p) is returned instead.
 	/// </summary>
 	internal static unsafe boost.intrusive.ListHeaderNode* NextNode(boost.intrusive.ListHeaderNode* p)
 	{
 		boost.intrusive.ListHeaderNode* a;
 		boost.intrusive.ListHeaderNode* b;
-		boost.intrusive.ListHeaderNode* c = kbu(p);
+		boost.intrusive.ListHeaderNode* c = GetRightNode(p);
 		if (c != null)
 		{
 			b = MinimumNode(c);
 		}
 		else
 		{
-			a = kbs(p);
-			// This loop stops at the first ancestor that p does not sit under through kbu.
-			while (p == kbu(a))
+			a = GetParentNode(p);
+			// This loop stops at the first ancestor that p does not sit under through GetRightNode.
+			while (p == GetRightNode(a))
 			{
 				p = a;
-				a = kbs(a);
+				a = GetParentNode(a);
 			}
 			boost.intrusive.ListHeaderNode* d;
-			// When the climb ends with kbu(p) equal to a, p has reached the header, so the end
-			// position comes from kbo rather than a.
-			if (kbu(p) != a)
+			// When the climb ends with GetRightNode(p) equal to a, p has reached the header, so the end
+			// position comes from UncastNode rather than a.
+			if (GetRightNode(p) != a)
 			{
 				d = a;
 			}
 			else
 			{
-				d = kbo(p);
+				d = UncastNode(p);
 			}
 			b = d;
 		}
@@ -317,16 +317,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Follows kbt until it returns null and returns the last non-null node. The input must not be
+	/// Follows GetLeftNode until it returns null and returns the last non-null node. The input must not be
 	/// null.
 	/// </summary>
 	internal static unsafe boost.intrusive.ListHeaderNode* MinimumNode(boost.intrusive.ListHeaderNode* p)
 	{
-		boost.intrusive.ListHeaderNode* a = kbt(p);
+		boost.intrusive.ListHeaderNode* a = GetLeftNode(p);
 		while (a != null)
 		{
 			p = a;
-			a = kbt(p);
+			a = GetLeftNode(p);
 		}
 		boost.intrusive.ListHeaderNode* b = p;
 		return b;
@@ -334,142 +334,142 @@ internal partial class Module1
 
 	internal static void InitPi5()
 	{
-		cus = jai();
+		Pi5 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi5()
 	{
-		ctz = 2d * cus;
+		TwoPi5 = 2d * Pi5;
 	}
 
 	internal static void InitDegToRad5()
 	{
-		cub = cus / 180d;
+		DegToRad5 = Pi5 / 180d;
 	}
 
 	internal static void InitRadToDeg5()
 	{
-		ctx = 1d / cub;
+		RadToDeg5 = 1d / DegToRad5;
 	}
 
 	internal static void InitPi6()
 	{
-		cvv = jai();
+		Pi6 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi6()
 	{
-		cvh = 2d * cvv;
+		TwoPi6 = 2d * Pi6;
 	}
 
 	internal static void InitDegToRad6()
 	{
-		cvj = cvv / 180d;
+		DegToRad6 = Pi6 / 180d;
 	}
 
 	internal static void InitRadToDeg6()
 	{
-		cvf = 1d / cvj;
+		RadToDeg6 = 1d / DegToRad6;
 	}
 
 	internal static void InitPi7()
 	{
-		cxg = jai();
+		Pi7 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi7()
 	{
-		cww = 2d * cxg;
+		TwoPi7 = 2d * Pi7;
 	}
 
 	internal static void InitDegToRad7()
 	{
-		cwy = cxg / 180d;
+		DegToRad7 = Pi7 / 180d;
 	}
 
 	internal static void InitRadToDeg7()
 	{
-		cwu = 1d / cwy;
+		RadToDeg7 = 1d / DegToRad7;
 	}
 
 	internal static void InitPi8()
 	{
-		cyn = jai();
+		Pi8 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi8()
 	{
-		cxv = 2d * cyn;
+		TwoPi8 = 2d * Pi8;
 	}
 
 	internal static void InitDegToRad8()
 	{
-		cxx = cyn / 180d;
+		DegToRad8 = Pi8 / 180d;
 	}
 
 	internal static void InitRadToDeg8()
 	{
-		cxt = 1d / cxx;
+		RadToDeg8 = 1d / DegToRad8;
 	}
 
 	internal static void InitPi9()
 	{
-		czq = jai();
+		Pi9 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi9()
 	{
-		czc = 2d * czq;
+		TwoPi9 = 2d * Pi9;
 	}
 
 	internal static void InitDegToRad9()
 	{
-		cze = czq / 180d;
+		DegToRad9 = Pi9 / 180d;
 	}
 
 	internal static void InitRadToDeg9()
 	{
-		cza = 1d / cze;
+		RadToDeg9 = 1d / DegToRad9;
 	}
 
 	internal static void InitPi10()
 	{
-		dax = jai();
+		Pi10 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi10()
 	{
-		daj = 2d * dax;
+		TwoPi10 = 2d * Pi10;
 	}
 
 	internal static void InitDegToRad10()
 	{
-		dal = dax / 180d;
+		DegToRad10 = Pi10 / 180d;
 	}
 
 	internal static void InitRadToDeg10()
 	{
-		dah = 1d / dal;
+		RadToDeg10 = 1d / DegToRad10;
 	}
 
 	internal static void InitPi11()
 	{
-		dcf = jai();
+		Pi11 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi11()
 	{
-		dbr = 2d * dcf;
+		TwoPi11 = 2d * Pi11;
 	}
 
 	internal static void InitDegToRad11()
 	{
-		dbt = dcf / 180d;
+		DegToRad11 = Pi11 / 180d;
 	}
 
 	internal static void InitRadToDeg11()
 	{
-		dbp = 1d / dbt;
+		RadToDeg11 = 1d / DegToRad11;
 	}
 
 	internal static unsafe int GmtimeSafe4(tm* _Tm, long* _Time)
@@ -481,37 +481,37 @@ internal partial class Module1
 
 	internal static void InitPi12()
 	{
-		dev = jai();
+		Pi12 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi12()
 	{
-		del = 2d * dev;
+		TwoPi12 = 2d * Pi12;
 	}
 
 	internal static void InitDegToRad12()
 	{
-		den = dev / 180d;
+		DegToRad12 = Pi12 / 180d;
 	}
 
 	internal static void InitRadToDeg12()
 	{
-		dej = 1d / den;
+		RadToDeg12 = 1d / DegToRad12;
 	}
 
 	internal static unsafe void ReleaseHandle(boost.CppHandle* a)
 	{
-		jga((boost.detail.shared_count*) ((nint) a + 4));
+		ReleaseSharedCount((boost.detail.shared_count*) ((nint) a + 4));
 	}
 
 	internal static unsafe void ReleasePenStateHolder(boost.mr* a)
 	{
-		jga((boost.detail.shared_count*) ((nint) a + 4));
+		ReleaseSharedCount((boost.detail.shared_count*) ((nint) a + 4));
 	}
 
 	internal static unsafe void ReleasePenConfigHolder(boost.ms* a)
 	{
-		jga((boost.detail.shared_count*) ((nint) a + 4));
+		ReleaseSharedCount((boost.detail.shared_count*) ((nint) a + 4));
 	}
 
 	internal static unsafe Leopard.NOB.PenConfig* GetPenConfig(boost.ms* a)
@@ -753,11 +753,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Calls jzn with the container before the node pointer is written into the first word.
+	/// Calls InitDummyConstptr with the container before the node pointer is written into the first word.
 	/// </summary>
 	internal static unsafe boost.intrusive.CppLink.members* InitLinkMembers(boost.intrusive.CppLink.members* me, boost.intrusive.ListHeaderNode** nodeSlot, void* cont)
 	{
-		jzn((boost.intrusive.detail.dummy_constptr*) me, cont);
+		InitDummyConstptr((boost.intrusive.detail.dummy_constptr*) me, cont);
 		*(boost.intrusive.ListHeaderNode**) me = *nodeSlot;
 		boost.intrusive.CppLink.members* a = me;
 		return a;
@@ -867,16 +867,16 @@ internal partial class Module1
 
 	internal static unsafe boost.intrusive.CppLink* MakeBeginLink(boost.intrusive.NodeBase* a, boost.intrusive.CppLink* b)
 	{
-		// The begin link uses kbt of the header, and the end link below uses the header itself.
+		// The begin link uses GetLeftNode of the header, and the end link below uses the header itself.
 		// The two meet when the container is empty.
-		kkr(b, kbt(GetListHeader(a)), a);
+		InitLink(b, GetLeftNode(GetListHeader(a)), a);
 		boost.intrusive.CppLink* c = b;
 		return c;
 	}
 
 	internal static unsafe boost.intrusive.CppLink* MakeEndLink(boost.intrusive.NodeBase* a, boost.intrusive.CppLink* b)
 	{
-		kkr(b, GetListHeader(a), a);
+		InitLink(b, GetListHeader(a), a);
 		boost.intrusive.CppLink* c = b;
 		return c;
 	}
@@ -907,33 +907,33 @@ internal partial class Module1
 
 	internal static void InitPi13()
 	{
-		dhl = jai();
+		Pi13 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi13()
 	{
-		dhb = 2d * dhl;
+		TwoPi13 = 2d * Pi13;
 	}
 
 	internal static void InitDegToRad13()
 	{
-		dhd = dhl / 180d;
+		DegToRad13 = Pi13 / 180d;
 	}
 
 	internal static void InitRadToDeg13()
 	{
-		dgz = 1d / dhd;
+		RadToDeg13 = 1d / DegToRad13;
 	}
 
 	/// <summary>
-	/// Copies the leading pointer word, then passes both count fields at offset 4 to izx. The two
+	/// Copies the leading pointer word, then passes both count fields at offset 4 to AssignSharedCount. The two
 	/// fields must stay in that layout.
 	/// </summary>
 	[SpecialName]
 	internal static unsafe boost.CppHandle* AssignHandle(boost.CppHandle* a, boost.CppHandle* b)
 	{
 		*(int*) a = *(int*) b;
-		izx((boost.detail.shared_count*) ((nint) a + 4), (boost.detail.shared_count*) ((nint) b + 4));
+		AssignSharedCount((boost.detail.shared_count*) ((nint) a + 4), (boost.detail.shared_count*) ((nint) b + 4));
 		boost.CppHandle* c = a;
 		return c;
 	}
@@ -951,22 +951,22 @@ internal partial class Module1
 
 	internal static void InitPi14()
 	{
-		dkf = jai();
+		Pi14 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi14()
 	{
-		djn = 2d * dkf;
+		TwoPi14 = 2d * Pi14;
 	}
 
 	internal static void InitDegToRad14()
 	{
-		djp = dkf / 180d;
+		DegToRad14 = Pi14 / 180d;
 	}
 
 	internal static void InitRadToDeg14()
 	{
-		djl = 1d / djp;
+		RadToDeg14 = 1d / DegToRad14;
 	}
 
 	internal static unsafe Leopard.NOB.Pen* GetHandlePen(boost.CppHandle* a)
@@ -984,7 +984,7 @@ internal partial class Module1
 	/// x=80 and a top-right arc in the square at (80,0) of size 20. The caller owns the returned
 	/// Region. The g and p arguments are not read here.
 	/// </summary>
-	internal static Region knc(Graphics g, Pen p, float X, float Y, float width, float height, float radius)
+	internal static Region RoundedRectangleRegion(Graphics g, Pen p, float X, float Y, float width, float height, float radius)
 	{
 		System.Drawing.Drawing2D.GraphicsPath a = null;
 		Region b = null;
@@ -1015,22 +1015,22 @@ internal partial class Module1
 
 	internal static void InitPi15()
 	{
-		dpd = jai();
+		Pi15 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi15()
 	{
-		dop = 2d * dpd;
+		TwoPi15 = 2d * Pi15;
 	}
 
 	internal static void InitDegToRad15()
 	{
-		dor = dpd / 180d;
+		DegToRad15 = Pi15 / 180d;
 	}
 
 	internal static void InitRadToDeg15()
 	{
-		don = 1d / dor;
+		RadToDeg15 = 1d / DegToRad15;
 	}
 
 	internal static unsafe int GmtimeSafe8(tm* _Tm, long* _Time)
@@ -1042,22 +1042,22 @@ internal partial class Module1
 
 	internal static void InitPi16()
 	{
-		dsa = jai();
+		Pi16 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi16()
 	{
-		dri = 2d * dsa;
+		TwoPi16 = 2d * Pi16;
 	}
 
 	internal static void InitDegToRad16()
 	{
-		drk = dsa / 180d;
+		DegToRad16 = Pi16 / 180d;
 	}
 
 	internal static void InitRadToDeg16()
 	{
-		drg = 1d / drk;
+		RadToDeg16 = 1d / DegToRad16;
 	}
 
 	internal static unsafe int GmtimeSafe9(tm* _Tm, long* _Time)
@@ -1069,22 +1069,22 @@ internal partial class Module1
 
 	internal static void InitPi17()
 	{
-		duu = jai();
+		Pi17 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi17()
 	{
-		duc = 2d * duu;
+		TwoPi17 = 2d * Pi17;
 	}
 
 	internal static void InitDegToRad17()
 	{
-		dum = duu / 180d;
+		DegToRad17 = Pi17 / 180d;
 	}
 
 	internal static void InitRadToDeg17()
 	{
-		dua = 1d / dum;
+		RadToDeg17 = 1d / DegToRad17;
 	}
 
 	internal static unsafe int GmtimeSafe10(tm* _Tm, long* _Time)
@@ -1096,22 +1096,22 @@ internal partial class Module1
 
 	internal static void InitPi18()
 	{
-		dwu = jai();
+		Pi18 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi18()
 	{
-		dwc = 2d * dwu;
+		TwoPi18 = 2d * Pi18;
 	}
 
 	internal static void InitDegToRad18()
 	{
-		dwe = dwu / 180d;
+		DegToRad18 = Pi18 / 180d;
 	}
 
 	internal static void InitRadToDeg18()
 	{
-		dwa = 1d / dwe;
+		RadToDeg18 = 1d / DegToRad18;
 	}
 
 	/// <summary>
@@ -1176,22 +1176,22 @@ internal partial class Module1
 
 	internal static void InitPi19()
 	{
-		ecf = jai();
+		Pi19 = System.Math.PI;
 	}
 
 	internal static void InitTwoPi19()
 	{
-		ebm = 2d * ecf;
+		TwoPi19 = 2d * Pi19;
 	}
 
 	internal static void InitDegToRad19()
 	{
-		ebx = ecf / 180d;
+		DegToRad19 = Pi19 / 180d;
 	}
 
 	internal static void InitRadToDeg19()
 	{
-		ebk = 1d / ebx;
+		RadToDeg19 = 1d / DegToRad19;
 	}
 
 	/// <summary>
@@ -1215,7 +1215,7 @@ internal partial class Module1
 
 	internal static unsafe void ConvertBoxToPoint(ggl.BoxCoords* inBox, ggl.PointCoords* outP)
 	{
-		kqy(inBox, outP);
+		BoxCentre(inBox, outP);
 	}
 
 	/// <summary>
@@ -1232,17 +1232,17 @@ internal partial class Module1
 
 	internal static unsafe void ReleasePaperInfoHolder(boost.nr* a)
 	{
-		jga((boost.detail.shared_count*) ((nint) a + 4));
+		ReleaseSharedCount((boost.detail.shared_count*) ((nint) a + 4));
 	}
 
 	/// <summary>
 	/// Same layout as AssignHandle: the pointer word at offset 0 and the count at offset 4, handed
-	/// to jzl.
+	/// to CopySharedCount.
 	/// </summary>
 	internal static unsafe boost.SharedPointer* AssignSharedPointer(boost.SharedPointer* a, boost.SharedPointer* b)
 	{
 		*(int*) a = *(int*) b;
-		jzl((boost.detail.shared_count*) ((nint) a + 4), (boost.detail.shared_count*) ((nint) b + 4));
+		CopySharedCount((boost.detail.shared_count*) ((nint) a + 4), (boost.detail.shared_count*) ((nint) b + 4));
 		boost.SharedPointer* c = a;
 		return c;
 	}

@@ -44,7 +44,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe void CopyPoint(ggl.PointCoords* source, ggl.PointCoords* dest) {
-        ksl(source, dest);
+        CopyCoordinates(source, dest);
     }
     
     internal static unsafe boost.foreach_detail_.og* AssignPointer(boost.foreach_detail_.og* self, boost.interprocess.NsNode** t) {
@@ -58,7 +58,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.gj* GetIteratorValue(boost.interprocess.NsNode.iterator* iterator) {
-        // The value stored in a list node starts 8 bytes after the address that ksz returns.
+        // The value stored in a list node starts 8 bytes after the address that GetNodePointer reads.
         boost.gj* result = ((boost.gj*)(((byte*)(*GetNodePointer(((boost.intrusive.ok*)iterator)))) + 8));
         return result;
     }
@@ -191,7 +191,7 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.intrusive.ok.members* InitializeMembers(boost.intrusive.ok.members* self, boost.intrusive.nw** n_ptr, void* cont) {
-        jzn(((boost.intrusive.detail.dummy_constptr*)self), cont);
+        InitDummyConstptr(((boost.intrusive.detail.dummy_constptr*)self), cont);
         *((int*)self) = *((int*)n_ptr);
         return self;
     }
@@ -207,8 +207,8 @@ internal partial class Module1 {
     }
     
     /// <summary>
-    /// Adds the squared difference of the values read by ksd to the squared difference of the
-    /// values read by ksb, with no square root. For example, (1,2) and (4,6) give 9 + 16 = 25. The
+    /// Adds the squared difference of the values read by ReadPointYSlot to the squared difference of the
+    /// values read by ReadPointXSlot, with no square root. For example, (1,2) and (4,6) give 9 + 16 = 25. The
     /// int arithmetic can overflow when a difference is large.
     /// </summary>
     internal static unsafe int SquaredDistance2D(ggl.PointCoords* p1, ggl.PointCoords* p2) {
@@ -278,21 +278,21 @@ internal partial class Module1 {
     }
 
     internal static unsafe int ReadPointXSlot(ggl.PointCoords* p) {
-        int result = *(jxr(((ggl.IntVector*)p)));
+        int result = *(GetVectorX(((ggl.IntVector*)p)));
         return result;
     }
     
     internal static unsafe void WritePointXSlot(ggl.PointCoords* p, int* value) {
-        jxt(((ggl.IntVector*)p), *value);
+        SetVectorX(((ggl.IntVector*)p), *value);
     }
     
     internal static unsafe int ReadPointYSlot(ggl.PointCoords* p) {
-        int result = *(jxs(((ggl.IntVector*)p)));
+        int result = *(GetVectorY(((ggl.IntVector*)p)));
         return result;
     }
     
     internal static unsafe void WritePointYSlot(ggl.PointCoords* p, int* value) {
-        jxu(((ggl.IntVector*)p), *value);
+        SetVectorY(((ggl.IntVector*)p), *value);
     }
     
     internal static unsafe boost.interprocess.detail.ol* DerefPointer(boost.interprocess.detail.ol** ptr) {
@@ -312,7 +312,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe ggl.cartesian_distance* ComputeDistanceWithStrategy(ggl.cartesian_distance* self, ggl.PointCoords* p1, ggl.PointCoords* p2, ggl.strategy.distance.ji* strategy) {
-        ktm(strategy, self, p1, p2);
+        ApplyPythagoras(strategy, self, p1, p2);
         ggl.cartesian_distance* result = self;
         return result;
     }
@@ -345,15 +345,15 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.intrusive.ok* LinkNodeAfter(boost.intrusive.nv* container, boost.intrusive.ok* node) {
-        // Passes the pointer that kqw gives for the container's next-pointer field (offset 4).
+        // Passes the pointer that GetNextNode gives for the container's next-pointer field (offset 4).
         // LinkNodeBefore passes that field itself.
-        ksx(node, GetNextNode(GetHookNextPointer(container)), ((void*)container));
+        InitListIterator(node, GetNextNode(GetHookNextPointer(container)), ((void*)container));
         boost.intrusive.ok* result = node;
         return result;
     }
     
     internal static unsafe boost.intrusive.ok* LinkNodeBefore(boost.intrusive.nv* container, boost.intrusive.ok* node) {
-        ksx(node, GetHookNextPointer(container), ((void*)container));
+        InitListIterator(node, GetHookNextPointer(container), ((void*)container));
         boost.intrusive.ok* result = node;
         return result;
     }
@@ -384,23 +384,23 @@ internal partial class Module1 {
     internal static void InitPiConstant() {
         // These initializers must run in order: each later value is derived from the one set
         // before it.
-        efh = jai();
+        PiConstant = System.Math.PI;
     }
 
     internal static void InitTwoPiConstant() {
         // Twice the base value.
-        eep = (2d) * efh;
+        TwoPiConstant = (2d) * PiConstant;
     }
 
     internal static void InitDegreesToRadians() {
         // The base value divided by 180. With pi this is about 0.0174533 per degree.
-        eer = (efh / 180d);
+        DegreesToRadians = (PiConstant / 180d);
     }
 
     internal static void InitRadiansToDegrees() {
         // The reciprocal of the previous value, so it must run after InitDegreesToRadians. With pi
         // this is about 57.29578.
-        een = (1d) / eer;
+        RadiansToDegrees = (1d) / DegreesToRadians;
     }
     
     internal static unsafe boost.interprocess.hj* ReadInnerHandle(boost.gl* holder) {
@@ -572,19 +572,19 @@ internal partial class Module1 {
     }
     
     internal static void InitPiValue() {
-        ejc = jai();
+        PiValue = System.Math.PI;
     }
     
     internal static void InitTwoPiValue() {
-        eio = (2d) * ejc;
+        TwoPiValue = (2d) * PiValue;
     }
     
     internal static void InitDegToRadValue() {
-        eiq = (ejc / 180d);
+        DegToRadValue = (PiValue / 180d);
     }
     
     internal static void InitRadToDegValue() {
-        eim = (1d) / eiq;
+        RadToDegValue = (1d) / DegToRadValue;
     }
 
     internal static unsafe void CloseHandleIfValid(boost.detail.win32.handle_manager* manager) {
@@ -611,32 +611,32 @@ internal partial class Module1 {
     internal static unsafe bool IsEntryFree(boost.cx* entry) {
         // The entry's first word is a pointer. The value read from 8 bytes past it is compared
         // with zero to decide whether the entry is free.
-        return (jrr((*((int*)entry)) + 8)) == (0);
+        return (InterlockedReadAcquire((*((int*)entry)) + 8)) == (0);
     }
 
     internal static void InitCircleRatio() {
-        eoi = jai();
+        CircleRatio = System.Math.PI;
     }
 
     internal static void InitFullCircleRatio() {
-        enb = eoi * 2d;
+        FullCircleRatio = CircleRatio * 2d;
     }
 
     internal static void InitDegreeRatio() {
-        eni = (eoi / 180d);
+        DegreeRatio = (CircleRatio / 180d);
     }
 
     internal static void InitInverseDegreeRatio() {
-        emz = (1d) / eni;
+        InverseDegreeRatio = (1d) / DegreeRatio;
     }
     
     internal static unsafe Leopard.UTIL.XCh* InitXChFromChars(Leopard.UTIL.XCh* self, char* toTranscode) {
-        *((sbyte**)self) = ojk(toTranscode);
+        *((sbyte**)self) = transcode(toTranscode);
         return self;
     }
     
     internal static unsafe void ReleaseXCh(Leopard.UTIL.XCh* self) {
-        ojl(((sbyte**)self));
+        release(((sbyte**)self));
     }
     
     internal static unsafe sbyte* GetXChBuffer(Leopard.UTIL.XCh* self) {
@@ -644,12 +644,12 @@ internal partial class Module1 {
     }
     
     internal static unsafe Leopard.UTIL.XStr* InitXStrFromChars(Leopard.UTIL.XStr* self, sbyte* toTranscode) {
-        *((char**)self) = ojk(toTranscode);
+        *((char**)self) = transcode(toTranscode);
         return self;
     }
     
     internal static unsafe void ReleaseXStr(Leopard.UTIL.XStr* self) {
-        ojl(((char**)self));
+        release(((char**)self));
     }
     
     internal static unsafe char* GetXStrBuffer(Leopard.UTIL.XStr* self) {
@@ -657,53 +657,53 @@ internal partial class Module1 {
     }
 
     internal static unsafe void RegisterExitHandler() {
-        // Registers kyw to run when the process exits.
-        _atexit_m((delegate*<void>)(&kyw));
+        // Registers ExitHandler to run when the process exits.
+        _atexit_m((delegate*<void>)(&ExitHandler));
     }
 
     internal static unsafe void ReleaseSharedCountPt(boost.pt* pointer) {
         // The shared count sits 4 bytes after the raw pointer, which is why every
         // ReleaseSharedCount variant below uses offset 4.
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountPu(boost.pu* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountPv(boost.pv* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountPw(boost.pw* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountPy(boost.py* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountPz(boost.pz* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountQa(boost.qa* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseSharedCountQb(boost.qb* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 
     internal static unsafe void ReleaseDuHandle(boost.du* holder) {
-        jsk(*((int*)holder));
+        UnlockMutexAt(*((int*)holder));
     }
 
     internal static unsafe void CloseCxHandle(boost.cx* entry) {
-        // A zero handle is skipped and is not passed to kyd.
+        // A zero handle is skipped and is not passed to ReleaseEntry.
         uint handle = *((uint*)entry);
         if ((handle) != (0u)) {
-            kyd(handle);
+            ReleaseEntry(handle);
         }
     }
     
@@ -737,12 +737,12 @@ internal partial class Module1 {
         // The byte at offset 4 acts as an ownership flag. The handle in the first word is released
         // only when that flag is nonzero.
         if (((*(((byte*)holder) + 4)) != 0)) {
-            jsk(*((int*)holder));
+            UnlockMutexAt(*((int*)holder));
         }
     }
 
     internal static unsafe void DestroyConditionVariable(boost.condition_variable* condition) {
-        kyg(((boost.detail.basic_condition_variable*)condition));
+        DestroyBasicConditionVariable(((boost.detail.basic_condition_variable*)condition));
     }
 
     internal static unsafe void CloseHandleRange(std.dv* vector, boost.cx* _First, boost.cx* _Last) {
@@ -752,7 +752,7 @@ internal partial class Module1 {
         for (boost.cx* i = _First; ((nint)(i)) != ((nint)(_Last)); i = (boost.cx*)(((byte*)i) + 4)) {
             uint handle = *((uint*)i);
             if ((handle) != (0u)) {
-                kyd(handle);
+                ReleaseEntry(handle);
             }
         }
     }
@@ -767,7 +767,7 @@ internal partial class Module1 {
             for (boost.cx* i = (boost.cx*)first; ((nint)(i)) != ((nint)(last)); i = (boost.cx*)(((byte*)i) + 4)) {
                 uint handle = *((uint*)i);
                 if ((handle) != (0u)) {
-                    kyd(handle);
+                    ReleaseEntry(handle);
                 }
             }
             // The storage block is freed only after every nonzero handle in it has been closed,
@@ -792,7 +792,7 @@ internal partial class Module1 {
         for (boost.cx* i = _First; ((nint)(i)) != ((nint)(_Last)); i = (boost.cx*)(((byte*)i) + 4)) {
             // Each target sits at the same offset from _Dest as i sits from _First.
             boost.cx* target = ((boost.cx*)(((nint)(_Dest) - (nint)_First) + ((nint)(i))));
-            lcw(target, i);
+            AssignEntryPointer(target, i);
         }
         return result;
     }
@@ -808,7 +808,7 @@ internal partial class Module1 {
             // final slot.
             i = (boost.cx*)(((byte*)i) - 4);
             boost.cx* target = ((boost.cx*)(((nint)(_Dest) - (nint)_Last) + ((nint)(i))));
-            lcw(target, i);
+            AssignEntryPointer(target, i);
         }
         return result;
     }
@@ -835,7 +835,7 @@ internal partial class Module1 {
         bool constructed = false;
         try {
             if ((target) != (default(boost.cx*))) {
-                jbc(target, _Val);
+                CopyEntryPointer(target, _Val);
             }
             constructed = true;
         } finally {
@@ -850,11 +850,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DisposeThreadHolder(boost.detail.qp* holder) {
-        // The thread pointer is stored at offset 12. A null pointer is skipped; otherwise ojo runs
+        // The thread pointer is stored at offset 12. A null pointer is skipped; otherwise DetachThread runs
         // on the thread before its memory is deleted.
         boost.thread* thread = *((boost.thread**)(((byte*)holder) + 12));
         if ((thread) != (default(boost.thread*))) {
-            ojo(thread);
+            DetachThread(thread);
             delete(((void*)(thread)));
         }
     }
@@ -864,36 +864,36 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DisposeThread(boost.thread* x) {
-        // Null is accepted and ignored. Otherwise ojo runs before the object is freed, because it
+        // Null is accepted and ignored. Otherwise DetachThread runs before the object is freed, because it
         // uses the thread object.
         if ((x) != (default(boost.thread*))) {
-            ojo(x);
+            DetachThread(x);
             delete(((void*)(x)));
         }
     }
 
     internal static unsafe void ExitThreadData(boost.detail.qo* data) {
-        kxz(((boost.detail.thread_data_base*)data));
+        DestroyThreadData(((boost.detail.thread_data_base*)data));
     }
 
     internal static void InitPiRatio() {
-        erd = jai();
+        PiRatio = System.Math.PI;
     }
 
     internal static void InitTwoPiRatio() {
-        eqb = erd * (2d);
+        TwoPiRatio = PiRatio * (2d);
     }
 
     internal static void InitDegToRadRatio() {
-        eqe = (erd / 180d);
+        DegToRadRatio = (PiRatio / 180d);
     }
 
     internal static void InitRadToDegRatio() {
-        epz = (1d) / eqe;
+        RadToDegRatio = (1d) / DegToRadRatio;
     }
 
     internal static unsafe void RegisterShutdownHook() {
-        _atexit_m((delegate*<void>)(&leh));
+        _atexit_m((delegate*<void>)(&ShutdownHook));
     }
     
     internal static unsafe void* GetNullQvTypeInfo(boost.detail.qv* holder, type_info* type) {
@@ -913,78 +913,78 @@ internal partial class Module1 {
     }
 
     internal static void InitPiScale() {
-        fhr = jai();
+        PiScale = System.Math.PI;
     }
 
     internal static void InitTwoPiScale() {
-        fdm = fhr * (2d);
+        TwoPiScale = PiScale * (2d);
     }
 
     internal static void InitDegToRadScale() {
-        fef = (fhr / 180d);
+        DegToRadScale = (PiScale / 180d);
     }
 
     internal static void InitRadToDegScale() {
-        fdk = (1d) / fef;
+        RadToDegScale = (1d) / DegToRadScale;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ArePointsEqual(ggl.PointCoords* p0, ggl.PointCoords* p1) {
         // Returns true when either coordinate differs, so it is true for unequal points, not equal
         // ones.
-        bool result = (((*((int*)jtk(p0))) != (*(((int*)jtk(p1)))))) || (((*((int*)jtl(p0))) != (*(((int*)jtl(p1))))));
+        bool result = (((*((int*)AccessPointX(p0))) != (*(((int*)AccessPointX(p1)))))) || (((*((int*)AccessPointY(p0))) != (*(((int*)AccessPointY(p1))))));
         return result;
     }
 
     internal static unsafe void RegisterShutdownHookB() {
-        _atexit_m((delegate*<void>)(&lfx));
+        _atexit_m((delegate*<void>)(&ShutdownHookB));
     }
     
     internal static unsafe boost.ki* CopySharedPtr(boost.ki* self, boost.ki* other) {
         *((int*)self) = *((int*)other);
-        jzl((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
+        CopySharedCount((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
         return self;
     }
 
     internal static unsafe void ReleaseLuSharedCount(boost.SharedCountHolder* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe boost.SharedCountHolder* CopyAssignLu(boost.SharedCountHolder* self, boost.SharedCountHolder* other) {
         *((int*)self) = *((int*)other);
-        izx((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
+        AssignSharedCount((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
         return self;
     }
 
     internal static unsafe void ReleaseTaSharedCount(boost.ta* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
     
     internal static unsafe boost.SharedCountHolder* CopyLuWithShare(boost.SharedCountHolder* self, boost.SharedCountHolder* other) {
         *((int*)self) = *((int*)other);
-        jzl((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
+        CopySharedCount((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
         return self;
     }
 
     internal static unsafe void ReleaseTbSharedCount(boost.tb* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe boost.ta* CopyAssignTa(boost.ta* self, boost.ta* other) {
         *((int*)self) = *((int*)other);
-        izx((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
+        AssignSharedCount((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
         return self;
     }
     
     internal static unsafe boost.ta* CopyTaWithShare(boost.ta* self, boost.ta* other) {
         *((int*)self) = *((int*)other);
-        jzl((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
+        CopySharedCount((boost.detail.shared_count*)(((byte*)self) + 4), (boost.detail.shared_count*)(((byte*)other) + 4));
         return self;
     }
 
     internal static unsafe void ReleaseTeSharedCount(boost.te* pointer) {
-        jga(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
+        ReleaseSharedCount(((boost.detail.shared_count*)(((byte*)pointer) + 4)));
     }
 }

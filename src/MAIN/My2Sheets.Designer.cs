@@ -190,7 +190,7 @@ namespace MAIN
 			pen = new Pen(Color.Red, 3f);
 			int x = tableLayoutPanel.Location.X;
 			Point location = tableLayoutPanel.Location;
-			tableLayoutPanel.Region = Module1.knc(graphics, pen, x, location.Y, tableLayoutPanel.Width, tableLayoutPanel.Height, 6f);
+			tableLayoutPanel.Region = Module1.RoundedRectangleRegion(graphics, pen, x, location.Y, tableLayoutPanel.Width, tableLayoutPanel.Height, 6f);
 			if (pen != null)
 			{
 				pen.Dispose();

@@ -7,17 +7,17 @@ using ggl;
 internal unsafe partial class Module1
 {
     /// <summary>An iterator starts with no owner.</summary>
-    internal static _Iterator_base_aux* izf(_Iterator_base_aux* self)
+    internal static _Iterator_base_aux* InitIteratorBaseAux(_Iterator_base_aux* self)
     {
         *(int*)self = 0;
         return self;
     }
 
     /// <summary>Takes the owner of the container.</summary>
-    internal static void izg(_Iterator_base_aux* self, _Container_base_aux* _Pc) => *(int*)self = _Pc == null ? 0 : *(int*)_Pc;
+    internal static void SetIteratorContainer(_Iterator_base_aux* self, _Container_base_aux* _Pc) => *(int*)self = _Pc == null ? 0 : *(int*)_Pc;
 
     /// <summary>Copy-constructs the items of [_First, _Last) at _Ptr, 24 bytes apart; returns the end.</summary>
-    internal static BufferItem* jkb(ElementIterator _First, ElementIterator _Last, BufferItem* _Ptr, ItemAllocator* _Al)
+    internal static BufferItem* CopyConstructItems(ElementIterator _First, ElementIterator _Last, BufferItem* _Ptr, ItemAllocator* _Al)
     {
         for (BufferItem* p = GetItemIteratorPtr(&_First), end = GetItemIteratorPtr(&_Last); p != end; p = (BufferItem*)((nint)p + 24))
         {
@@ -28,16 +28,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Copy-constructs the points of [_First, _Last) at _Ptr; returns the end.</summary>
-    internal static PointCoords* jmh(IntIterator _First, IntIterator _Last, PointCoords* _Ptr, ElementVectorTraits* _Al)
+    internal static PointCoords* CopyConstructIntItems(IntIterator _First, IntIterator _Last, PointCoords* _Ptr, ElementVectorTraits* _Al)
     {
         for (PointCoords* p = GetIntIteratorPtr(&_First), end = GetIntIteratorPtr(&_Last); p != end; p++, _Ptr++)
             ConstructIntAt(_Al, _Ptr, p);
         return _Ptr;
     }
 
-    internal static void jkr() => throw new InvalidOperationException("vector<T> too long");
+    internal static void ThrowLengthError() => throw new InvalidOperationException("vector<T> too long");
 
-    internal static PointCoords* jln(uint _Count, int unused) => (PointCoords*)@new(_Count * 8);
+    internal static PointCoords* AllocatePointBlock(uint _Count, int unused) => (PointCoords*)@new(_Count * 8);
 
     /// <summary>A vector of plain elements: first, last and end at 12, 16 and 20 are copied as a new block.</summary>
     private static void CopyPlainVector(void* self, void* other)
@@ -57,17 +57,17 @@ internal unsafe partial class Module1
         *(int*)((nint)self + 12) = *(int*)((nint)self + 16) = *(int*)((nint)self + 20) = 0;
     }
 
-    internal static void jlf(BufferItem* _Ptr, BufferItem* _Val) => CopyPlainVector(_Ptr, _Val);
+    internal static void CopyConstructItem(BufferItem* _Ptr, BufferItem* _Val) => CopyPlainVector(_Ptr, _Val);
 
-    internal static void jlh(ElementReference* _Ptr, ElementReference* _Val) => CopyPlainVector(_Ptr, _Val);
+    internal static void CopyConstructWide(ElementReference* _Ptr, ElementReference* _Val) => CopyPlainVector(_Ptr, _Val);
 
-    internal static void jgs(BufferItem* self) => ClearIntBuffer((EntryElement*)self);
+    internal static void DestroyItem(BufferItem* self) => ClearIntBuffer((EntryElement*)self);
 
-    internal static void jhe(ElementReference* self) => FreePlainVector(self);
+    internal static void DestroyWide(ElementReference* self) => FreePlainVector(self);
 
-    internal static void jkn(IntBufferBase* self) => ClearIntBuffer((EntryElement*)self);
+    internal static void DestroyIntBufferBase(IntBufferBase* self) => ClearIntBuffer((EntryElement*)self);
 
-    internal static EntryElement* jlx(EntryElement* self, EntryElement* other)
+    internal static EntryElement* AssignIntBuffer(EntryElement* self, EntryElement* other)
     {
         if (self != other)
         {
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void jlj(BoxCoords* _Ptr, BoxCoords* _Val) => *_Ptr = *_Val;
+    internal static void CopyConstructRecord(BoxCoords* _Ptr, BoxCoords* _Val) => *_Ptr = *_Val;
 
-    internal static void jmn(PointCoords* _Ptr, PointCoords* _Val) => *_Ptr = *_Val;
+    internal static void CopyConstructInt(PointCoords* _Ptr, PointCoords* _Val) => *_Ptr = *_Val;
 }

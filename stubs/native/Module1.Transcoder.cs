@@ -4,19 +4,19 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    internal static sbyte* ojk(char* toTranscode) =>
+    internal static sbyte* transcode(char* toTranscode) =>
         toTranscode == null ? null : (sbyte*)Marshal.StringToHGlobalAnsi(new string(toTranscode));
 
-    internal static char* ojk(sbyte* toTranscode) =>
+    internal static char* transcode(sbyte* toTranscode) =>
         toTranscode == null ? null : (char*)Marshal.StringToHGlobalUni(new string(toTranscode));
 
-    internal static void ojl(sbyte** buf)
+    internal static void release(sbyte** buf)
     {
         Marshal.FreeHGlobal((System.IntPtr)(*buf));
         *buf = null;
     }
 
-    internal static void ojl(char** buf)
+    internal static void release(char** buf)
     {
         Marshal.FreeHGlobal((System.IntPtr)(*buf));
         *buf = null;
