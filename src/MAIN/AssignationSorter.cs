@@ -55,8 +55,7 @@ namespace MAIN
             List<DataRow> rows = new List<DataRow>();
             for (int i = 0; i < a_data.Rows.Count; i++)
             {
-                DataRow row = a_data.Rows[i];
-                rows.Add(row);
+                rows.Add(a_data.Rows[i]);
             }
             rows.Sort(this.customLast);
             return rows;

@@ -128,11 +128,11 @@ namespace MAIN {
            decreaseZoom();
         }
 
-        private void OneSheetbutton_Click(object sender, EventArgs e) {
+        private void oneSheetButton_Click(object sender, EventArgs e) {
            m_cb(1);
         }
 
-        private void twoButtonSheet_Click(object sender, EventArgs e) {
+        private void twoSheetButton_Click(object sender, EventArgs e) {
            m_cb(2);
         }
 
@@ -175,8 +175,8 @@ namespace MAIN {
            m_ribbon.Dock = DockStyle.Fill;
            m_ribbon.zoomInButton.Click += zoomInButton_Click;
            m_ribbon.zoomOutButton.Click += zoomOutButton_Click;
-           m_ribbon.oneSheetButton.Click += OneSheetbutton_Click;
-           m_ribbon.twoSheetButton.Click += twoButtonSheet_Click;
+           m_ribbon.oneSheetButton.Click += oneSheetButton_Click;
+           m_ribbon.twoSheetButton.Click += twoSheetButton_Click;
            m_ribbon.leftButton.Click += leftButton_Click;
            m_ribbon.rightButton.Click += rightButton_Click;
            panel1.Controls.Add(m_ribbon);

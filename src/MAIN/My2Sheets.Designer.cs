@@ -39,15 +39,15 @@ namespace MAIN
 
 		public My2Sheets()
 		{
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -167,7 +167,7 @@ namespace MAIN
 			this.outPanel.Size = new global::System.Drawing.Size(35, 34);
 			this.outPanel.TabIndex = 17;
 			this.updateTimer.Interval = 333;
-			this.updateTimer.Tick += new EventHandler(timer1_Tick);
+			this.updateTimer.Tick += new EventHandler(updateTimer_Tick);
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.Transparent;
@@ -183,14 +183,9 @@ namespace MAIN
 
 		public void createRoundedRectangle()
 		{
-			Pen pen = null;
-			Graphics graphics = null;
-			pen = null;
-			graphics = Graphics.FromHwnd(tableLayoutPanel.Handle);
-			pen = new Pen(Color.Red, 3f);
-			int x = tableLayoutPanel.Location.X;
-			Point location = tableLayoutPanel.Location;
-			tableLayoutPanel.Region = Module1.RoundedRectangleRegion(graphics, pen, x, location.Y, tableLayoutPanel.Width, tableLayoutPanel.Height, 6f);
+			Graphics graphics = Graphics.FromHwnd(tableLayoutPanel.Handle);
+			Pen pen = new Pen(Color.Red, 3f);
+			tableLayoutPanel.Region = Module1.RoundedRectangleRegion(graphics, pen, tableLayoutPanel.Location.X, tableLayoutPanel.Location.Y, tableLayoutPanel.Width, tableLayoutPanel.Height, 6f);
 			if (pen != null)
 			{
 				pen.Dispose();
@@ -231,7 +226,7 @@ namespace MAIN
 			decreaseZoom();
 		}
 
-		private void timer1_Tick(object sender, EventArgs e)
+		private void updateTimer_Tick(object sender, EventArgs e)
 		{
 			update(false);
 		}

@@ -43,15 +43,15 @@ namespace MAIN
 
 		public My4Sheets()
 		{
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -202,14 +202,9 @@ namespace MAIN
 
 		public void createRoundedRectangle()
 		{
-			Pen pen = null;
-			Graphics graphics = null;
-			pen = null;
-			graphics = Graphics.FromHwnd(tableLayoutPanel.Handle);
-			pen = new Pen(Color.Red, 3f);
-			int x = tableLayoutPanel.Location.X;
-			Point location = tableLayoutPanel.Location;
-			tableLayoutPanel.Region = Module1.RoundedRectangleRegion(graphics, pen, x, location.Y, tableLayoutPanel.Width, tableLayoutPanel.Height, 6f);
+			Graphics graphics = Graphics.FromHwnd(tableLayoutPanel.Handle);
+			Pen pen = new Pen(Color.Red, 3f);
+			tableLayoutPanel.Region = Module1.RoundedRectangleRegion(graphics, pen, tableLayoutPanel.Location.X, tableLayoutPanel.Location.Y, tableLayoutPanel.Width, tableLayoutPanel.Height, 6f);
 			if (pen != null)
 			{
 				pen.Dispose();

@@ -14,16 +14,16 @@ namespace MAIN
 		{
 			// Stays false if setUp throws, so the finally block disposes the half-built button
 			// before the exception leaves the constructor.
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				m_penId = penId;
 				setUp();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
