@@ -59,7 +59,7 @@ internal partial class Module1 {
     
     internal static unsafe boost.gj* GetIteratorValue(boost.interprocess.NsNode.iterator* iterator) {
         // The value stored in a list node starts 8 bytes after the address that GetNodePointer reads.
-        boost.gj* result = ((boost.gj*)(((byte*)(*GetNodePointer(((boost.intrusive.ok*)iterator)))) + 8));
+        boost.gj* result = ((boost.gj*)(((byte*)(*GetNodePointer(((boost.intrusive.ListIterator*)iterator)))) + 8));
         return result;
     }
     
@@ -71,7 +71,7 @@ internal partial class Module1 {
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool AreEqualConstIterators(boost.interprocess.NsNode.const_iterator* left, boost.interprocess.NsNode.const_iterator* r) {
-        bool result = AreNodesEqual(((boost.intrusive.ok*)left), ((boost.intrusive.ok*)r));
+        bool result = AreNodesEqual(((boost.intrusive.ListIterator*)left), ((boost.intrusive.ListIterator*)r));
         return result;
     }
     
@@ -121,24 +121,24 @@ internal partial class Module1 {
     
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe boost.interprocess.NsNode.const_iterator* CopyAssignConstIterator(boost.interprocess.NsNode.const_iterator* self, boost.interprocess.NsNode.const_iterator* other) {
-        CopyAssignNode(((boost.intrusive.ok*)self), ((boost.intrusive.ok*)other));
+        CopyAssignNode(((boost.intrusive.ListIterator*)self), ((boost.intrusive.ListIterator*)other));
         return self;
     }
     
     internal static unsafe void IncrementConstIterator(boost.interprocess.NsNode.const_iterator* iterator) {
-        IncrementNode(((boost.intrusive.ok*)iterator));
+        IncrementNode(((boost.intrusive.ListIterator*)iterator));
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
-    internal static unsafe boost.intrusive.ok* CopyAssignNode(boost.intrusive.ok* self, boost.intrusive.ok* other) {
+    internal static unsafe boost.intrusive.ListIterator* CopyAssignNode(boost.intrusive.ListIterator* self, boost.intrusive.ListIterator* other) {
         // Rebuilds the iterator from the other node's pointer. The container argument is always
         // null here, because GetNullContainer always returns null.
-        InitializeMembers(((boost.intrusive.ok.members*)self), GetNodePointer(other), ((void*)(GetNullContainer(other))));
+        InitializeMembers(((boost.intrusive.ListIterator.members*)self), GetNodePointer(other), ((void*)(GetNullContainer(other))));
         return self;
     }
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AreNodesEqual(boost.intrusive.ok* self, boost.intrusive.ok* i) {
+    internal static unsafe bool AreNodesEqual(boost.intrusive.ListIterator* self, boost.intrusive.ListIterator* i) {
         // Two node iterators are equal when their first words, the node pointers, are equal.
         bool result = (*((int*)self)) == (*((int*)GetNodePointer(i)));
         return result;
@@ -164,33 +164,33 @@ internal partial class Module1 {
         return result;
     }
     
-    internal static unsafe boost.interprocess.detail.ol* ToListHook(boost.intrusive.nw* n) {
-        boost.interprocess.detail.ol* result = ((boost.interprocess.detail.ol*)(n));
+    internal static unsafe boost.interprocess.detail.ListHook* ToListHook(boost.intrusive.ListNode* n) {
+        boost.interprocess.detail.ListHook* result = ((boost.interprocess.detail.ListHook*)(n));
         return result;
     }
     
-    internal static unsafe boost.intrusive.nw** GetNodePointer(boost.intrusive.ok* node) {
-        boost.intrusive.nw** result = ((boost.intrusive.nw**)node);
+    internal static unsafe boost.intrusive.ListNode** GetNodePointer(boost.intrusive.ListIterator* node) {
+        boost.intrusive.ListNode** result = ((boost.intrusive.ListNode**)node);
         return result;
     }
     
-    internal static unsafe boost.intrusive.ok* IncrementNode(boost.intrusive.ok* node) {
-        *((int*)node) = (int)GetNextNode((boost.intrusive.nw*)(*((int*)node)));
-        boost.intrusive.ok* result = node;
+    internal static unsafe boost.intrusive.ListIterator* IncrementNode(boost.intrusive.ListIterator* node) {
+        *((int*)node) = (int)GetNextNode((boost.intrusive.ListNode*)(*((int*)node)));
+        boost.intrusive.ListIterator* result = node;
         return result;
     }
     
-    internal static unsafe boost.intrusive.nv* GetNullContainer(boost.intrusive.ok* node) {
-        boost.intrusive.nv* result = null;
+    internal static unsafe boost.intrusive.ListContainer* GetNullContainer(boost.intrusive.ListIterator* node) {
+        boost.intrusive.ListContainer* result = null;
         return result;
     }
     
-    internal static unsafe boost.intrusive.detail.om* GetNullMembers(boost.intrusive.ok* node) {
+    internal static unsafe boost.intrusive.detail.om* GetNullMembers(boost.intrusive.ListIterator* node) {
         boost.intrusive.detail.om* result = null;
         return result;
     }
     
-    internal static unsafe boost.intrusive.ok.members* InitializeMembers(boost.intrusive.ok.members* self, boost.intrusive.nw** n_ptr, void* cont) {
+    internal static unsafe boost.intrusive.ListIterator.members* InitializeMembers(boost.intrusive.ListIterator.members* self, boost.intrusive.ListNode** n_ptr, void* cont) {
         InitDummyConstptr(((boost.intrusive.detail.dummy_constptr*)self), cont);
         *((int*)self) = *((int*)n_ptr);
         return self;
@@ -201,7 +201,7 @@ internal partial class Module1 {
         NoOpPoint(dest);
     }
     
-    internal static unsafe boost.intrusive.detail.om* ToMembersHook(boost.intrusive.nv* node, boost.intrusive.detail.ln tag) {
+    internal static unsafe boost.intrusive.detail.om* ToMembersHook(boost.intrusive.ListContainer* node, boost.intrusive.detail.ln tag) {
         boost.intrusive.detail.om* result = ((boost.intrusive.detail.om*)(node));
         return result;
     }
@@ -295,8 +295,8 @@ internal partial class Module1 {
         SetVectorY(((ggl.IntVector*)p), *value);
     }
     
-    internal static unsafe boost.interprocess.detail.ol* DerefPointer(boost.interprocess.detail.ol** ptr) {
-        boost.interprocess.detail.ol* result = IdentityPointer(*ptr);
+    internal static unsafe boost.interprocess.detail.ListHook* DerefPointer(boost.interprocess.detail.ListHook** ptr) {
+        boost.interprocess.detail.ListHook* result = IdentityPointer(*ptr);
         return result;
     }
     
@@ -306,8 +306,8 @@ internal partial class Module1 {
     internal static unsafe void NoOpPoint(ggl.PointCoords* point) {
     }
     
-    internal static unsafe boost.interprocess.detail.ol* IdentityPointer(boost.interprocess.detail.ol* ptr) {
-        boost.interprocess.detail.ol* result = ptr;
+    internal static unsafe boost.interprocess.detail.ListHook* IdentityPointer(boost.interprocess.detail.ListHook* ptr) {
+        boost.interprocess.detail.ListHook* result = ptr;
         return result;
     }
 
@@ -328,44 +328,44 @@ internal partial class Module1 {
     }
     
     internal static unsafe boost.interprocess.NsNode.iterator* InitIteratorToBegin(boost.interprocess.NsNode.iterator* self, boost.interprocess.NsNode* container) {
-        LinkNodeAfter((boost.intrusive.nv*)container, (boost.intrusive.ok*)self);
+        LinkNodeAfter((boost.intrusive.ListContainer*)container, (boost.intrusive.ListIterator*)self);
         boost.interprocess.NsNode.iterator* result = self;
         return result;
     }
     
     internal static unsafe boost.interprocess.NsNode.iterator* InitIteratorToEnd(boost.interprocess.NsNode.iterator* self, boost.interprocess.NsNode* container) {
-        LinkNodeBefore((boost.intrusive.nv*)container, (boost.intrusive.ok*)self);
+        LinkNodeBefore((boost.intrusive.ListContainer*)container, (boost.intrusive.ListIterator*)self);
         boost.interprocess.NsNode.iterator* result = self;
         return result;
     }
     
-    internal static unsafe boost.intrusive.nv* ToNodeHookPointer(boost.interprocess.detail.nu* node) {
-        boost.intrusive.nv* result = ((boost.intrusive.nv*)node);
+    internal static unsafe boost.intrusive.ListContainer* ToNodeHookPointer(boost.interprocess.detail.nu* node) {
+        boost.intrusive.ListContainer* result = ((boost.intrusive.ListContainer*)node);
         return result;
     }
     
-    internal static unsafe boost.intrusive.ok* LinkNodeAfter(boost.intrusive.nv* container, boost.intrusive.ok* node) {
+    internal static unsafe boost.intrusive.ListIterator* LinkNodeAfter(boost.intrusive.ListContainer* container, boost.intrusive.ListIterator* node) {
         // Passes the pointer that GetNextNode gives for the container's next-pointer field (offset 4).
         // LinkNodeBefore passes that field itself.
         InitListIterator(node, GetNextNode(GetHookNextPointer(container)), ((void*)container));
-        boost.intrusive.ok* result = node;
+        boost.intrusive.ListIterator* result = node;
         return result;
     }
     
-    internal static unsafe boost.intrusive.ok* LinkNodeBefore(boost.intrusive.nv* container, boost.intrusive.ok* node) {
+    internal static unsafe boost.intrusive.ListIterator* LinkNodeBefore(boost.intrusive.ListContainer* container, boost.intrusive.ListIterator* node) {
         InitListIterator(node, GetHookNextPointer(container), ((void*)container));
-        boost.intrusive.ok* result = node;
+        boost.intrusive.ListIterator* result = node;
         return result;
     }
     
-    internal static unsafe boost.intrusive.nw* GetHookNextPointer(boost.intrusive.nv* container) {
+    internal static unsafe boost.intrusive.ListNode* GetHookNextPointer(boost.intrusive.ListContainer* container) {
         // The container keeps its next-node pointer at byte offset 4.
-        boost.intrusive.nw* result = ((boost.intrusive.nw*)(((byte*)container) + 4));
+        boost.intrusive.ListNode* result = ((boost.intrusive.ListNode*)(((byte*)container) + 4));
         return result;
     }
     
-    internal static unsafe boost.interprocess.NsNode.const_iterator* AssignConstIteratorFromNode(boost.interprocess.NsNode.const_iterator* self, boost.intrusive.ok* it) {
-        CopyAssignNode(((boost.intrusive.ok*)self), it);
+    internal static unsafe boost.interprocess.NsNode.const_iterator* AssignConstIteratorFromNode(boost.interprocess.NsNode.const_iterator* self, boost.intrusive.ListIterator* it) {
+        CopyAssignNode(((boost.intrusive.ListIterator*)self), it);
         return self;
     }
 
@@ -488,14 +488,14 @@ internal partial class Module1 {
         return self;
     }
     
-    internal static unsafe std.AnyStorage* ReadCursorPointer(boost.interprocess.detail.kj* cursor) {
+    internal static unsafe std.AnyStorage* ReadCursorPointer(boost.interprocess.detail.EntryCursor* cursor) {
         std.AnyStorage* result = *((std.AnyStorage**)cursor);
         return result;
     }
     
-    internal static unsafe boost.interprocess.detail.kj* AdvanceCursorBy28(boost.interprocess.detail.kj* cursor) {
+    internal static unsafe boost.interprocess.detail.EntryCursor* AdvanceCursorBy28(boost.interprocess.detail.EntryCursor* cursor) {
         *((int*)cursor) += 28;
-        boost.interprocess.detail.kj* result = cursor;
+        boost.interprocess.detail.EntryCursor* result = cursor;
         return result;
     }
     
@@ -527,20 +527,20 @@ internal partial class Module1 {
     /// InitDetailIteratorFromBegin leads to InitDetailIteratorToEnd. Callers depend on the calls,
     /// not the names.
     /// </summary>
-    internal static unsafe boost.interprocess.detail.kj* InitDetailIteratorFromEnd(boost.interprocess.detail.kj* self, boost.interprocess.hj* r) {
+    internal static unsafe boost.interprocess.detail.EntryCursor* InitDetailIteratorFromEnd(boost.interprocess.detail.EntryCursor* self, boost.interprocess.hj* r) {
         InitDetailIteratorToStart(self, r);
-        boost.interprocess.detail.kj* result = self;
+        boost.interprocess.detail.EntryCursor* result = self;
         return result;
     }
     
-    internal static unsafe boost.interprocess.detail.kj* InitDetailIteratorFromBegin(boost.interprocess.detail.kj* self, boost.interprocess.hj* r) {
+    internal static unsafe boost.interprocess.detail.EntryCursor* InitDetailIteratorFromBegin(boost.interprocess.detail.EntryCursor* self, boost.interprocess.hj* r) {
         InitDetailIteratorToEnd(self, r);
-        boost.interprocess.detail.kj* result = self;
+        boost.interprocess.detail.EntryCursor* result = self;
         return result;
     }
     
-    internal static unsafe boost.interprocess.detail.kj* CastToDetailCursor(boost.foreach_detail_.auto_any_base* any) {
-        boost.interprocess.detail.kj* result = ((boost.interprocess.detail.kj*)any);
+    internal static unsafe boost.interprocess.detail.EntryCursor* CastToDetailCursor(boost.foreach_detail_.auto_any_base* any) {
+        boost.interprocess.detail.EntryCursor* result = ((boost.interprocess.detail.EntryCursor*)any);
         return result;
     }
     
@@ -549,15 +549,15 @@ internal partial class Module1 {
         return result;
     }
     
-    internal static unsafe boost.interprocess.detail.kj* InitDetailIteratorToStart(boost.interprocess.detail.kj* self, boost.interprocess.hj* container) {
+    internal static unsafe boost.interprocess.detail.EntryCursor* InitDetailIteratorToStart(boost.interprocess.detail.EntryCursor* self, boost.interprocess.hj* container) {
         InitProxyAtBegin((std.RangeHeader*)container, (std.ProxyNode*)self);
-        boost.interprocess.detail.kj* result = self;
+        boost.interprocess.detail.EntryCursor* result = self;
         return result;
     }
     
-    internal static unsafe boost.interprocess.detail.kj* InitDetailIteratorToEnd(boost.interprocess.detail.kj* self, boost.interprocess.hj* container) {
+    internal static unsafe boost.interprocess.detail.EntryCursor* InitDetailIteratorToEnd(boost.interprocess.detail.EntryCursor* self, boost.interprocess.hj* container) {
         InitProxyAtEnd((std.RangeHeader*)container, (std.ProxyNode*)self);
-        boost.interprocess.detail.kj* result = self;
+        boost.interprocess.detail.EntryCursor* result = self;
         return result;
     }
     

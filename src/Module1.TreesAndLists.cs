@@ -189,11 +189,11 @@ internal partial class Module1
 
 	internal static unsafe uint GetNodeCount(boost.interprocess.InterprocessNode* a)
 	{
-		uint b = GetContainerCount((boost.interprocess.detail.mk*) a);
+		uint b = GetContainerCount((boost.interprocess.detail.SetImpl*) a);
 		return b;
 	}
 
-	internal static unsafe uint GetContainerCount(boost.interprocess.detail.mk* a)
+	internal static unsafe uint GetContainerCount(boost.interprocess.detail.SetImpl* a)
 	{
 		uint b = GetSize(AsNodeBase((boost.interprocess.detail.ml*) a));
 		return b;
@@ -226,9 +226,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe boost.intrusive.detail.mn* AsSizeHolder(boost.intrusive.NodeBase* a)
+	internal static unsafe boost.intrusive.detail.SizeHolder* AsSizeHolder(boost.intrusive.NodeBase* a)
 	{
-		boost.intrusive.detail.mn* b = (boost.intrusive.detail.mn*) a;
+		boost.intrusive.detail.SizeHolder* b = (boost.intrusive.detail.SizeHolder*) a;
 		return b;
 	}
 
@@ -236,7 +236,7 @@ internal partial class Module1
 	/// Reads a signed int and reinterprets it as uint, so a negative stored value comes back as a
 	/// large count.
 	/// </summary>
-	internal static unsafe uint ReadSize(boost.intrusive.detail.mn* a)
+	internal static unsafe uint ReadSize(boost.intrusive.detail.SizeHolder* a)
 	{
 		uint b;
 		b = (uint) (*(int*) a);
@@ -620,7 +620,7 @@ internal partial class Module1
 	internal static unsafe bool ForeachDone(boost.foreach_detail_.auto_any_base* cur, boost.foreach_detail_.auto_any_base* end, boost.foreach_detail_.ForeachCursorState* tag)
 	{
 		bool b;
-		b = IteratorsEqual((boost.interprocess.detail.mk.const_iterator*) AsIterator(cur), (boost.interprocess.detail.mk.const_iterator*) AsIterator(end));
+		b = IteratorsEqual((boost.interprocess.detail.SetImpl.const_iterator*) AsIterator(cur), (boost.interprocess.detail.SetImpl.const_iterator*) AsIterator(end));
 		return b;
 	}
 
@@ -635,7 +635,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe ulong* DereferenceIterator(boost.interprocess.detail.mk.iterator* a)
+	internal static unsafe ulong* DereferenceIterator(boost.interprocess.detail.SetImpl.iterator* a)
 	{
 		ulong* b;
 		ulong* c;
@@ -644,14 +644,14 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* IncrementIterator(boost.interprocess.detail.mk.iterator* a)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* IncrementIterator(boost.interprocess.detail.SetImpl.iterator* a)
 	{
-		IncrementConstIterator((boost.interprocess.detail.mk.const_iterator*) a);
-		boost.interprocess.detail.mk.iterator* b = a;
+		IncrementConstIterator((boost.interprocess.detail.SetImpl.const_iterator*) a);
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
-	internal static unsafe bool IteratorsEqual(boost.interprocess.detail.mk.const_iterator* me, boost.interprocess.detail.mk.const_iterator* r)
+	internal static unsafe bool IteratorsEqual(boost.interprocess.detail.SetImpl.const_iterator* me, boost.interprocess.detail.SetImpl.const_iterator* r)
 	{
 		bool b;
 		b = LinksEqual((boost.intrusive.CppLink*) me, (boost.intrusive.CppLink*) r);
@@ -667,30 +667,30 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.foreach_detail_.nf* ForeachAssignIterator(boost.foreach_detail_.nf* a, boost.interprocess.detail.mk.iterator* t)
+	internal static unsafe boost.foreach_detail_.nf* ForeachAssignIterator(boost.foreach_detail_.nf* a, boost.interprocess.detail.SetImpl.iterator* t)
 	{
-		AssignIterator((boost.interprocess.detail.mk.iterator*) a, t);
+		AssignIterator((boost.interprocess.detail.SetImpl.iterator*) a, t);
 		boost.foreach_detail_.nf* b = a;
 		return b;
 	}
 
 	[SpecialName]
-	internal static unsafe boost.interprocess.detail.mk.iterator* AssignIterator(boost.interprocess.detail.mk.iterator* a, boost.interprocess.detail.mk.iterator* b)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* AssignIterator(boost.interprocess.detail.SetImpl.iterator* a, boost.interprocess.detail.SetImpl.iterator* b)
 	{
-		AssignConstIterator((boost.interprocess.detail.mk.const_iterator*) a, (boost.interprocess.detail.mk.const_iterator*) b);
-		boost.interprocess.detail.mk.iterator* c = a;
+		AssignConstIterator((boost.interprocess.detail.SetImpl.const_iterator*) a, (boost.interprocess.detail.SetImpl.const_iterator*) b);
+		boost.interprocess.detail.SetImpl.iterator* c = a;
 		return c;
 	}
 
 	[SpecialName]
-	internal static unsafe boost.interprocess.detail.mk.const_iterator* AssignConstIterator(boost.interprocess.detail.mk.const_iterator* a, boost.interprocess.detail.mk.const_iterator* b)
+	internal static unsafe boost.interprocess.detail.SetImpl.const_iterator* AssignConstIterator(boost.interprocess.detail.SetImpl.const_iterator* a, boost.interprocess.detail.SetImpl.const_iterator* b)
 	{
 		AssignLink((boost.intrusive.CppLink*) a, (boost.intrusive.CppLink*) b);
-		boost.interprocess.detail.mk.const_iterator* c = a;
+		boost.interprocess.detail.SetImpl.const_iterator* c = a;
 		return c;
 	}
 
-	internal static unsafe void IncrementConstIterator(boost.interprocess.detail.mk.const_iterator* a)
+	internal static unsafe void IncrementConstIterator(boost.interprocess.detail.SetImpl.const_iterator* a)
 	{
 		IncrementLink((boost.intrusive.CppLink*) a);
 	}
@@ -711,7 +711,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe ulong* GetNodeValue(boost.interprocess.detail.nh* me)
+	internal static unsafe ulong* GetNodeValue(boost.interprocess.detail.ValueNode* me)
 	{
 		ulong* b;
 		ulong* c;
@@ -721,9 +721,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.nh* AsValueNode(boost.intrusive.ListHeaderNode* n)
+	internal static unsafe boost.interprocess.detail.ValueNode* AsValueNode(boost.intrusive.ListHeaderNode* n)
 	{
-		boost.interprocess.detail.nh* a = (boost.interprocess.detail.nh*) n;
+		boost.interprocess.detail.ValueNode* a = (boost.interprocess.detail.ValueNode*) n;
 		return a;
 	}
 
@@ -793,35 +793,35 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* ForeachBegin(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* r)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* ForeachBegin(boost.interprocess.detail.SetImpl.iterator* a, boost.interprocess.InterprocessNode* r)
 	{
 		BeginImpl(a, r);
-		boost.interprocess.detail.mk.iterator* b = a;
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* ForeachEnd(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* r)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* ForeachEnd(boost.interprocess.detail.SetImpl.iterator* a, boost.interprocess.InterprocessNode* r)
 	{
 		EndImpl(a, r);
-		boost.interprocess.detail.mk.iterator* b = a;
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* AsIterator(boost.foreach_detail_.auto_any_base* a)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* AsIterator(boost.foreach_detail_.auto_any_base* a)
 	{
-		boost.interprocess.detail.mk.iterator* b = (boost.interprocess.detail.mk.iterator*) a;
+		boost.interprocess.detail.SetImpl.iterator* b = (boost.interprocess.detail.SetImpl.iterator*) a;
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.nh* DereferenceNodePointer(boost.interprocess.detail.nh** ptr)
+	internal static unsafe boost.interprocess.detail.ValueNode* DereferenceNodePointer(boost.interprocess.detail.ValueNode** ptr)
 	{
-		boost.interprocess.detail.nh* a = ToRawPointer(*ptr);
+		boost.interprocess.detail.ValueNode* a = ToRawPointer(*ptr);
 		return a;
 	}
 
-	internal static unsafe boost.interprocess.detail.nh* ToRawPointer(boost.interprocess.detail.nh* ptr)
+	internal static unsafe boost.interprocess.detail.ValueNode* ToRawPointer(boost.interprocess.detail.ValueNode* ptr)
 	{
-		boost.interprocess.detail.nh* a = ptr;
+		boost.interprocess.detail.ValueNode* a = ptr;
 		return a;
 	}
 
@@ -831,31 +831,31 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* BeginImpl(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* c)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* BeginImpl(boost.interprocess.detail.SetImpl.iterator* a, boost.interprocess.InterprocessNode* c)
 	{
 		ContainerBegin(c, a);
-		boost.interprocess.detail.mk.iterator* b = a;
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* EndImpl(boost.interprocess.detail.mk.iterator* a, boost.interprocess.InterprocessNode* c)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* EndImpl(boost.interprocess.detail.SetImpl.iterator* a, boost.interprocess.InterprocessNode* c)
 	{
 		ContainerEnd(c, a);
-		boost.interprocess.detail.mk.iterator* b = a;
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* ContainerBegin(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.mk.iterator* a)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* ContainerBegin(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.SetImpl.iterator* a)
 	{
 		MakeBeginLink((boost.intrusive.NodeBase*) me, (boost.intrusive.CppLink*) a);
-		boost.interprocess.detail.mk.iterator* b = a;
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.iterator* ContainerEnd(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.mk.iterator* a)
+	internal static unsafe boost.interprocess.detail.SetImpl.iterator* ContainerEnd(boost.interprocess.InterprocessNode* me, boost.interprocess.detail.SetImpl.iterator* a)
 	{
 		MakeEndLink((boost.intrusive.NodeBase*) me, (boost.intrusive.CppLink*) a);
-		boost.interprocess.detail.mk.iterator* b = a;
+		boost.interprocess.detail.SetImpl.iterator* b = a;
 		return b;
 	}
 
@@ -891,10 +891,10 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe boost.interprocess.detail.mk.const_iterator* AssignConstIterator(boost.interprocess.detail.mk.const_iterator* a, boost.intrusive.CppLink* it)
+	internal static unsafe boost.interprocess.detail.SetImpl.const_iterator* AssignConstIterator(boost.interprocess.detail.SetImpl.const_iterator* a, boost.intrusive.CppLink* it)
 	{
 		AssignLink((boost.intrusive.CppLink*) a, it);
-		boost.interprocess.detail.mk.const_iterator* b = a;
+		boost.interprocess.detail.SetImpl.const_iterator* b = a;
 		return b;
 	}
 
@@ -1339,13 +1339,13 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe boost.intrusive.nv* AsList(boost.interprocess.detail.nu* a)
+	internal static unsafe boost.intrusive.ListContainer* AsList(boost.interprocess.detail.nu* a)
 	{
-		boost.intrusive.nv* b = (boost.intrusive.nv*) a;
+		boost.intrusive.ListContainer* b = (boost.intrusive.ListContainer*) a;
 		return b;
 	}
 
-	internal static unsafe uint GetListSize(boost.intrusive.nv* a)
+	internal static unsafe uint GetListSize(boost.intrusive.ListContainer* a)
 	{
 		uint b = ReadSize(AsListSizeHolder(a));
 		return b;
@@ -1355,9 +1355,9 @@ internal partial class Module1
 	/// The do-while always takes at least one step, so a ring of one node that points to itself
 	/// counts as 1. The ring must lead back to this_node, or the loop never ends.
 	/// </summary>
-	internal static unsafe uint CountRingNodes(boost.intrusive.nw* this_node)
+	internal static unsafe uint CountRingNodes(boost.intrusive.ListNode* this_node)
 	{
-		boost.intrusive.nw* a;
+		boost.intrusive.ListNode* a;
 		uint b = 0u;
 		a = this_node;
 		do
@@ -1370,25 +1370,25 @@ internal partial class Module1
 		return c;
 	}
 
-	internal static unsafe boost.intrusive.nw* GetListRoot(boost.intrusive.nv* a)
+	internal static unsafe boost.intrusive.ListNode* GetListRoot(boost.intrusive.ListContainer* a)
 	{
-		boost.intrusive.nw* b;
-		boost.intrusive.nw* c;
+		boost.intrusive.ListNode* b;
+		boost.intrusive.ListNode* c;
 		// The ring root is at offset 4, after the size word.
-		c = (boost.intrusive.nw*) ((nint) a + 4);
+		c = (boost.intrusive.ListNode*) ((nint) a + 4);
 		b = c;
 		return b;
 	}
 
-	internal static unsafe boost.intrusive.detail.mn* AsListSizeHolder(boost.intrusive.nv* a)
+	internal static unsafe boost.intrusive.detail.SizeHolder* AsListSizeHolder(boost.intrusive.ListContainer* a)
 	{
-		boost.intrusive.detail.mn* b = (boost.intrusive.detail.mn*) a;
+		boost.intrusive.detail.SizeHolder* b = (boost.intrusive.detail.SizeHolder*) a;
 		return b;
 	}
 
-	internal static unsafe boost.intrusive.nw* GetNextNode(boost.intrusive.nw* n)
+	internal static unsafe boost.intrusive.ListNode* GetNextNode(boost.intrusive.ListNode* n)
 	{
-		boost.intrusive.nw* a = *(boost.intrusive.nw**) n;
+		boost.intrusive.ListNode* a = *(boost.intrusive.ListNode**) n;
 		return a;
 	}
 

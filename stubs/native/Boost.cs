@@ -128,7 +128,7 @@ namespace boost.mpl
 
 namespace boost.interprocess
 {
-    // A set whose header (size at 0, tree header at 4) is read through detail.mk.
+    // A set whose header (size at 0, tree header at 4) is read through detail.SetImpl.
     [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct InterprocessNode { }
     // A list: size at 0, the ring root (next, prev) at 4.
     [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -143,7 +143,7 @@ namespace boost.interprocess
 
 namespace boost.interprocess.detail
 {
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct kj { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct EntryCursor { }
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct kk { }
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct lk
@@ -154,15 +154,15 @@ namespace boost.interprocess.detail
     [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct lw { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct mg { }
     [StructLayout(LayoutKind.Sequential, Size = 20)]
-    internal struct mk
+    internal struct SetImpl
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct iterator { }
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct const_iterator { }
     }
     [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ml { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct nh { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ValueNode { }
     [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nu { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ol { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ListHook { }
 }
 
 namespace boost.intrusive
@@ -176,11 +176,11 @@ namespace boost.intrusive
     // A tree node: parent, left, right, colour.
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ListHeaderNode { }
     [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct NodeBase { }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct nv { }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ListContainer { }
     // A list node: next at 0, prev at 4.
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct nw { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ListNode { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ok
+    internal struct ListIterator
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct members { }
     }
@@ -190,7 +190,7 @@ namespace boost.intrusive.detail
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct dummy_constptr { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ln { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct mn { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct SizeHolder { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ni { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct om { }
 }

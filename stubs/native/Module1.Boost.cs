@@ -226,9 +226,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The list iterator constructor: the node (by value) and container go to InitializeMembers.</summary>
-    internal static ok* InitListIterator(ok* self, nw* node, void* cont)
+    internal static ListIterator* InitListIterator(ListIterator* self, ListNode* node, void* cont)
     {
-        InitializeMembers((ok.members*)self, &node, cont);
+        InitializeMembers((ListIterator.members*)self, &node, cont);
         return self;
     }
 
