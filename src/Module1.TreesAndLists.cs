@@ -986,24 +986,21 @@ internal partial class Module1
 	/// </summary>
 	internal static Region RoundedRectangleRegion(Graphics g, Pen p, float X, float Y, float width, float height, float radius)
 	{
-		System.Drawing.Drawing2D.GraphicsPath a = null;
-		Region b = null;
-		a = new System.Drawing.Drawing2D.GraphicsPath();
-		a.AddLine((float) (X + radius), Y, (float) (X + width - radius * 2d), Y);
-		a.AddArc((float) (X + width - radius * 2d), Y, (float) (radius * 2d), (float) (radius * 2d), 270f, 90f);
-		a.AddLine((float) (X + width), (float) (Y + radius), (float) (X + width), (float) (Y + height - radius * 2d));
-		a.AddArc((float) (X + width - radius * 2d), (float) (Y + height - radius * 2d), (float) (radius * 2d), (float) (radius * 2d), 0f, 90f);
-		a.AddLine((float) (X + width - radius * 2d), (float) (Y + height), (float) (X + radius), (float) (Y + height));
-		a.AddArc(X, (float) (Y + height - radius * 2d), (float) (radius * 2d), (float) (radius * 2d), 90f, 90f);
-		a.AddLine(X, (float) (Y + height - radius * 2d), X, (float) (Y + radius));
-		a.AddArc(X, Y, (float) (radius * 2d), (float) (radius * 2d), 180f, 90f);
+		System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+		path.AddLine(X + radius, Y, (float) (X + width - radius * 2d), Y);
+		path.AddArc((float) (X + width - radius * 2d), Y, (float) (radius * 2d), (float) (radius * 2d), 270f, 90f);
+		path.AddLine(X + width, Y + radius, X + width, (float) (Y + height - radius * 2d));
+		path.AddArc((float) (X + width - radius * 2d), (float) (Y + height - radius * 2d), (float) (radius * 2d), (float) (radius * 2d), 0f, 90f);
+		path.AddLine((float) (X + width - radius * 2d), Y + height, X + radius, Y + height);
+		path.AddArc(X, (float) (Y + height - radius * 2d), (float) (radius * 2d), (float) (radius * 2d), 90f, 90f);
+		path.AddLine(X, (float) (Y + height - radius * 2d), X, Y + radius);
+		path.AddArc(X, Y, (float) (radius * 2d), (float) (radius * 2d), 180f, 90f);
 		// Closing the figure joins the last arc back to the start of the top edge, so the Region
 		// fill has no gap.
-		a.CloseFigure();
-		b = new Region(a);
-		a.Dispose();
-		Region c = b;
-		return c;
+		path.CloseFigure();
+		Region region = new Region(path);
+		path.Dispose();
+		return region;
 	}
 
 	internal static unsafe int GmtimeSafe7(tm* _Tm, long* _Time)
